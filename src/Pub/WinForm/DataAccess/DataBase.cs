@@ -1,0 +1,151 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using System.Text.RegularExpressions;
+
+namespace Pub.WinForm.DataAccess
+{
+    /// <summary>
+    /// 数据库访问对象: 当前服务器、当前账套(数据库)上的SQL执行
+    /// </summary>
+    public class DataBase
+    {
+        #region 当前连接
+        private static string __Server = "";
+        private static string __Catalog = "";
+
+        /// <summary>
+        /// 设置当前服务器和账套(数据库名), 此后新建的数据访问对象都连接到它
+        /// </summary>
+        public static void fnSetConnection(string server, string 账套名称)
+        {
+            __Server = server ?? "";
+            __Catalog = 账套名称 ?? "";
+        }
+
+        /// <summary>
+        /// 当前服务器
+        /// </summary>
+        public static string CurrentServer
+        {
+            get { return __Server; }
+        }
+
+        /// <summary>
+        /// 当前账套名称(数据库名)
+        /// </summary>
+        public static string CurrentCatalog
+        {
+            get { return __Catalog; }
+        }
+        #endregion
+
+        private readonly DbProviderFactory __Factory;
+        private readonly string __ConnectionString;
+
+        /// <summary>
+        /// 连接当前服务器、当前账套
+        /// </summary>
+        public DataBase() : this(__Server, __Catalog)
+        {
+        }
+
+        /// <summary>
+        /// 连接指定服务器的指定账套; 连接字符串取App.config中的"EX6"({0}服务器, {1}账套)
+        /// </summary>
+        public DataBase(string server, string 账套名称)
+        {
+            ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["EX6"];
+            __Factory = DbProviderFactories.GetFactory(cs.ProviderName);
+            __ConnectionString = string.Format(cs.ConnectionString, server, 账套名称);
+        }
+
+        #region 执行SQL
+        /// <summary>
+        /// 查询数据集, 结果表名为tableName. args依次对应SQL中的参数@p0, @p1...
+        /// </summary>
+        public DataSet GetDataSetBySql(string sql, string tableName, params object[] args)
+        {
+            DataSet ds = new DataSet();
+            using (DbConnection conn = fnOpen())
+            using (DbCommand cmd = fnCommand(conn, sql, args))
+            using (DbDataAdapter da = __Factory.CreateDataAdapter())
+            {
+                da.SelectCommand = cmd;
+                da.Fill(ds, tableName);
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 查询第一行第一列的值, 没有结果时为null
+        /// </summary>
+        public object GetScalarBySql(string sql, params object[] args)
+        {
+            using (DbConnection conn = fnOpen())
+            using (DbCommand cmd = fnCommand(conn, sql, args))
+            {
+                object v = cmd.ExecuteScalar();
+                return v == DBNull.Value ? null : v;
+            }
+        }
+
+        /// <summary>
+        /// 执行SQL, 返回影响的行数
+        /// </summary>
+        public int ExecuteSql(string sql, params object[] args)
+        {
+            using (DbConnection conn = fnOpen())
+            using (DbCommand cmd = fnCommand(conn, sql, args))
+            {
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 执行以GO行分隔的批量SQL, 各批依次执行
+        /// </summary>
+        public void ExecuteBatchSql(string sql)
+        {
+            using (DbConnection conn = fnOpen())
+            {
+                foreach (string batch in Regex.Split(sql, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                {
+                    if (batch.Trim() == "")
+                        continue;
+                    using (DbCommand cmd = fnCommand(conn, batch, null))
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+        #endregion
+
+        private DbConnection fnOpen()
+        {
+            DbConnection conn = __Factory.CreateConnection();
+            conn.ConnectionString = __ConnectionString;
+            conn.Open();
+            return conn;
+        }
+
+        private DbCommand fnCommand(DbConnection conn, string sql, object[] args)
+        {
+            DbCommand cmd = conn.CreateCommand();
+            cmd.CommandText = sql;
+            if (args != null)
+            {
+                for (int i = 0; i < args.Length; i++)
+                {
+                    DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = "@p" + i;
+                    p.Value = args[i] ?? DBNull.Value;
+                    cmd.Parameters.Add(p);
+                }
+            }
+            return cmd;
+        }
+    }
+}
