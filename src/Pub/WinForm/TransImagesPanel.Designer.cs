@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Pub.WinForm.Controls;
 
 namespace Pub.WinForm
 {
