@@ -9,7 +9,7 @@ namespace DevExpress.Skins
         /// <summary>
         /// Names of the registered skins, in registration order.
         /// </summary>
-        internal static readonly List<string> Skins = new List<string> { "Blue", "Black", "Caramel" };
+        internal static readonly List<string> Skins = new List<string> { "Blue", "Black", "Silver" };
 
         /// <summary>
         /// Whether forms draw their frames with the skin.
@@ -32,7 +32,7 @@ namespace DevExpress.UserSkins
 {
     public static class BonusSkins
     {
-        static readonly string[] names = { "Coffee", "Stardust" };
+        static readonly string[] names = { "Green", "Brown" };
 
         /// <summary>
         /// Adds the bonus skins to the registered skins (once).

@@ -52,16 +52,16 @@ namespace DevExpress.Utils
     /// </summary>
     public class Images
     {
-        internal readonly List<Image> List = new List<Image>();
+        readonly List<Image> list = new List<Image>();
         readonly List<string> keys = new List<string>();
 
         internal void Load(IEnumerable<Image> images)
         {
-            List.Clear();
+            list.Clear();
             keys.Clear();
             foreach (Image image in images)
             {
-                List.Add(image);
+                list.Add(image);
                 keys.Add("");
             }
         }

@@ -82,7 +82,7 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarItemLinkCollection
     {
-        internal readonly List<BarItemLink> List = new List<BarItemLink>();
+        readonly List<BarItemLink> links = new List<BarItemLink>();
         readonly Action changed;
 
         internal BarItemLinkCollection(Action changed)
@@ -98,20 +98,20 @@ namespace DevExpress.XtraBars
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
             BarItemLink link = new BarItemLink(item, beginGroup);
-            List.Add(link);
+            links.Add(link);
             changed?.Invoke();
             return link;
         }
 
         internal void Clear()
         {
-            List.Clear();
+            links.Clear();
             changed?.Invoke();
         }
 
         internal void AddViews(ToolStripItemCollection items, bool inMenu)
         {
-            foreach (BarItemLink link in List)
+            foreach (BarItemLink link in links)
             {
                 link.AddView(items, inMenu);
             }
