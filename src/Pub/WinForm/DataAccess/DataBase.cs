@@ -24,6 +24,24 @@ namespace Pub.WinForm.DataAccess
             __Catalog = 账套名称 ?? "";
         }
 
+        private static string __LoginName = "";
+
+        /// <summary>
+        /// 设置当前登录用户的登录名(离线、系统事件等记在此用户名下)
+        /// </summary>
+        public static void fnSetLoginName(string 登录名)
+        {
+            __LoginName = 登录名 ?? "";
+        }
+
+        /// <summary>
+        /// 当前登录名, 未登录时为""
+        /// </summary>
+        public static string CurrentLoginName
+        {
+            get { return __LoginName; }
+        }
+
         /// <summary>
         /// 当前服务器
         /// </summary>
@@ -57,6 +75,8 @@ namespace Pub.WinForm.DataAccess
         public DataBase(string server, string 账套名称)
         {
             ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings["EX6"];
+            if (cs == null)
+                throw new ConfigurationErrorsException("配置文件中没有名为EX6的连接字符串");
             __Factory = DbProviderFactories.GetFactory(cs.ProviderName);
             __ConnectionString = string.Format(cs.ConnectionString, server, 账套名称);
         }
@@ -68,6 +88,15 @@ namespace Pub.WinForm.DataAccess
         public DataSet GetDataSetBySql(string sql, string tableName, params object[] args)
         {
             DataSet ds = new DataSet();
+            FillDataSetBySql(ds, sql, tableName, args);
+            return ds;
+        }
+
+        /// <summary>
+        /// 查询结果填入数据集ds的tableName表; 表已有的列保留其类型, 值按列类型转换
+        /// </summary>
+        public void FillDataSetBySql(DataSet ds, string sql, string tableName, params object[] args)
+        {
             using (DbConnection conn = fnOpen())
             using (DbCommand cmd = fnCommand(conn, sql, args))
             using (DbDataAdapter da = __Factory.CreateDataAdapter())
@@ -75,7 +104,6 @@ namespace Pub.WinForm.DataAccess
                 da.SelectCommand = cmd;
                 da.Fill(ds, tableName);
             }
-            return ds;
         }
 
         /// <summary>
