@@ -60,7 +60,7 @@ namespace Pub.WinForm
         /// </summary>
         public static void WriteErrorToLog(Exception ex, string category)
         {
-            System.Diagnostics.Trace.WriteLine(category + ": " + BuildFormatedErrorMsg(ex));
+            AppLog.WriteLog(category, BuildFormatedErrorMsg(ex));
         }
     }
 }

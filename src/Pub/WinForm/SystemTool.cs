@@ -43,7 +43,7 @@ namespace Pub.WinForm
         /// </summary>
         public static void SetMainFormState(string text)
         {
-            Form v_Main = StartUp.MainForm._MainForm;
+            Control v_Main = Control.FromHandle(SysInfo.MainFormHandle);
             if (v_Main == null || v_Main.IsDisposed)
             {
                 return;
@@ -56,10 +56,9 @@ namespace Pub.WinForm
         /// </summary>
         public static void SendAllWindowMessage(string data)
         {
-            Form v_Main = StartUp.MainForm._MainForm;
             foreach (Form v_Form in new System.Collections.ArrayList(Application.OpenForms))
             {
-                if (v_Form == v_Main || v_Form.IsDisposed)
+                if (v_Form.IsDisposed || !v_Form.IsHandleCreated || v_Form.Handle == SysInfo.MainFormHandle)
                 {
                     continue;
                 }

@@ -52,6 +52,15 @@ namespace Pub.EX6.Win
                                 AppConfig.VirtualAPP = arguments[i + 1];
                                 break;
                         #endregion
+                        #region 导航客户端
+                        case "-NAV_CLIENT":
+                                State.p_IsNavigationClient = true;
+                                if (i + 1 >= arguments.Length)
+                                    break;
+                                AppConfig.p_NAV_CLIENT_MenuID = arguments[i + 1];
+                                i++;
+                                break;
+                        #endregion
                         default :
                             break;
                     }
@@ -61,7 +70,7 @@ namespace Pub.EX6.Win
                 // The main workspace opens only when sign-in succeeds; otherwise Main returns and
                 // the process ends.
                 if (State.Login())
-                    Application.Run(new WinForm.StartUp.MainForm());
+                    RunMain();
 
         }
 

@@ -76,8 +76,40 @@ namespace Pub.EX6.Win.Forms
             return v_Text;
         }
 
+        /// <summary>
+        /// 用户名不能为空; 登录成功时记下服务器和账套并关闭窗口, 失败时提示并留在窗口
+        /// </summary>
         private void btn确定_Click(object sender, EventArgs e)
         {
+            if (txt用户名.Text.Trim() == "")
+            {
+                Msg.Warning("请输入用户名！");
+                txt用户名.Focus();
+                return;
+            }
+            bool v_Result;
+            try
+            {
+                v_Result = State.Login(txt服务器.Text.Trim(), txt账套.Text.Trim(), txt用户名.Text.Trim(), txt密码.Text);
+            }
+            catch (Exception ex)
+            {
+                ExceptionPolicy.ShowMessage(this, "登录", ex);
+                return;
+            }
+            if (!v_Result)
+            {
+                Msg.Warning("用户名或密码不正确！");
+                txt密码.Focus();
+                txt密码.SelectAll();
+                return;
+            }
+            string v_File = Application.StartupPath + "\\UserConfig.INI";
+            AppConfig.IniWriteValue(v_File, "Login", "LastLoginServer", txt服务器.Text.Trim());
+            AppConfig.IniWriteValue(v_File, "Login", "LastLoginAccountName", txt账套.Text.Trim());
+            logined = true;
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         private void btn取消_Click(object sender, EventArgs e)
