@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Pub.WinForm;
+using Pub.WinForm.DataAccess;
 using Xunit;
 
 namespace Pub.EX6.Win.Tests
@@ -106,6 +108,90 @@ namespace Pub.EX6.Win.Tests
                 {
                     SysInfo.MainFormHandle = old;
                 }
+            }
+        }
+
+        static void AddUser(string 登录名, string 密码, string 角色编码, string 角色名称, bool 是管理员角色)
+        {
+            DataBase db = new DataBase();
+            db.ExecuteSql("INSERT INTO 用户 (登录名, 名称, 密码, 管理部门名称, 业务科室, 业务科室名称) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                登录名, 登录名 + "姓名", 密码, "生产部", "K01", "一科");
+            db.ExecuteSql("INSERT INTO 角色 (角色编码, 角色名称, 是管理员角色) VALUES (@p0, @p1, @p2)", 角色编码, 角色名称, 是管理员角色);
+            db.ExecuteSql("INSERT INTO 用户角色 (登录名, 角色编码) VALUES (@p0, @p1)", 登录名, 角色编码);
+        }
+
+        static DataTable Query(string sql, params object[] args)
+        {
+            return new DataBase(TestAccountSet.Server, TestAccountSet.Catalog).GetDataSetBySql(sql, "t", args).Tables[0];
+        }
+
+        [Fact]
+        public void LoginWithTheRightPasswordSignsTheUserIn()
+        {
+            TestAccountSet.Create();
+            AddUser("zhang", "pw1", "R01", "销售员", false);
+            new DataBase().ExecuteSql("INSERT INTO 用户角色 (登录名, 角色编码) VALUES ('zhang', 'ADMIN')");
+            new DataBase().ExecuteSql("INSERT INTO CONFIG (参数, 参数值) VALUES ('显示账套名称', '测试公司')");
+            DataBase.fnSetConnection("", "");
+
+            Assert.True(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "zhang", "pw1"));
+            UserInfo u = State.CurrentUser;
+            Assert.Equal(new object[] { "zhang", "zhang姓名", "pw1", "生产部", "K01", "一科" },
+                new object[] { u.登录名, u.名称, u.密码, u.管理部门名称, u.业务科室, u.业务科室名称 });
+            Assert.Equal(new[] { "ADMIN", "R01" }, u.角色编码列表);
+            Assert.Equal(new[] { "系统管理员", "销售员" }, u.角色列表);
+            Assert.True(u.是管理员角色);
+            Assert.Equal(TestAccountSet.Server, AppInfo.CurrentServer);
+            Assert.Equal("zhang", AppInfo.CurrentLoginName);
+            Assert.Equal(TestAccountSet.Catalog, AppInfo.CurrentAccountSetInfo["账套名称"]);
+            Assert.Equal("测试公司", AppInfo.CurrentAccountSetInfo["显示账套名称"]);
+            Assert.Single(Query("SELECT * FROM 在线用户 WHERE 登录名='zhang'").Rows);
+            Assert.Single(Query("SELECT * FROM 系统事件 WHERE 登录名='zhang' AND 类别='信息'").Rows);
+
+            AddUser("li", "", "R02", "仓管员", false);
+            Assert.True(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "li", ""));
+            Assert.False(State.CurrentUser.是管理员角色);
+        }
+
+        [Fact]
+        public void LoginWithAWrongPasswordOrAnUnknownUserFailsAndSignsNoOneIn()
+        {
+            TestAccountSet.Create();
+            UserInfo before = State.CurrentUser;
+            string loginBefore = AppInfo.CurrentLoginName;
+
+            Assert.False(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "ADMIN", "wrong"));
+            Assert.False(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "nobody", ""));
+            Assert.Same(before, State.CurrentUser);
+            Assert.Equal(loginBefore, AppInfo.CurrentLoginName);
+            Assert.Empty(Query("SELECT * FROM 在线用户").Rows);
+        }
+
+        [Fact]
+        public void LoginWithConsoleValuesSignsInToTheLastServerAndAccountSetWithoutAWindow()
+        {
+            TestAccountSet.Create();
+            DataBase.fnSetConnection("", "");
+            string ini = Application.StartupPath + "\\UserConfig.INI";
+            string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            try
+            {
+                AppConfig.IniWriteValue(ini, "Login", "LastLoginServer", TestAccountSet.Server);
+                AppConfig.IniWriteValue(ini, "Login", "LastLoginAccountName", TestAccountSet.Catalog);
+                AppConfig.ConsoleLoginName = "ADMIN";
+                AppConfig.ConsolePassword = "";
+                using (MsgBoxCloser closer = new MsgBoxCloser())
+                {
+                    Assert.True(State.Login());
+                    Assert.Empty(closer.Captions);
+                }
+                Assert.Equal("ADMIN", State.CurrentUser.登录名);
+                Assert.Equal(TestAccountSet.Catalog, AppConfig.ConsoleLoginAccountName);
+            }
+            finally
+            {
+                AppConfig.ConsoleLoginName = AppConfig.ConsolePassword = AppConfig.ConsoleLoginIP = AppConfig.ConsoleLoginAccountName = "";
+                if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
             }
         }
     }

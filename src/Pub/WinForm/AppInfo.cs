@@ -65,7 +65,10 @@ namespace Pub.WinForm
         /// <summary>
         /// 当前登录名
         /// </summary>
-        public static string CurrentLoginName { get; internal set; } = "";
+        public static string CurrentLoginName
+        {
+            get { return DataBase.CurrentLoginName; }
+        }
 
         internal static Hashtable fnNewAccountSetInfo(string 账套名称, string 显示账套名称)
         {
