@@ -20,14 +20,15 @@ namespace Pub.EX6.Win.Tests
         /// <summary>The answer given to each dialog.</summary>
         public DialogResult Answer = DialogResult.OK;
 
-        public MsgBoxCloser()
+        /// <param name="keepCaptions">captions of dialogs the test drives itself, left open</param>
+        public MsgBoxCloser(params string[] keepCaptions)
         {
             __Timer.Interval = 50;
             __Timer.Tick += delegate
             {
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
-                    if (!__Known.Contains(f) && f.Modal && f.Visible)
+                    if (!__Known.Contains(f) && f.Modal && f.Visible && Array.IndexOf(keepCaptions, f.Text) < 0)
                     {
                         __Known.Add(f);
                         Captions.Add(f.Text);

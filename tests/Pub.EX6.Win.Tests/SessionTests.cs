@@ -179,6 +179,13 @@ namespace Pub.EX6.Win.Tests
                 AppConfig.IniWriteValue(ini, "Login", "LastLoginServer", TestAccountSet.Server);
                 AppConfig.IniWriteValue(ini, "Login", "LastLoginAccountName", TestAccountSet.Catalog);
                 AppConfig.ConsoleLoginName = "ADMIN";
+                AppConfig.ConsolePassword = "wrong";
+                using (MsgBoxCloser closer = new MsgBoxCloser())
+                {
+                    // a failed console login falls back to the login window (closed here: not signed in)
+                    Assert.False(State.Login());
+                    Assert.Equal(new[] { "登录 " + AppInfo.AppTile }, closer.Captions);
+                }
                 AppConfig.ConsolePassword = "";
                 using (MsgBoxCloser closer = new MsgBoxCloser())
                 {
@@ -192,6 +199,35 @@ namespace Pub.EX6.Win.Tests
             {
                 AppConfig.ConsoleLoginName = AppConfig.ConsolePassword = AppConfig.ConsoleLoginIP = AppConfig.ConsoleLoginAccountName = "";
                 if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
+            }
+        }
+
+        [Fact]
+        public void InputDialogReturnsTheTypedTextAndRefusesEmptyWhenNotAllowed()
+        {
+            InputDialog dlg = new InputDialog { Caption = "系统菜单管理模块", InputLable = "请输入操作码：", AllowNull = false };
+            int step = 0;
+            bool busy = false;
+            using (MsgBoxCloser closer = new MsgBoxCloser(dlg.Caption))
+            using (Timer typist = new Timer { Interval = 100 })
+            {
+                typist.Tick += delegate
+                {
+                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (busy || f.Text != dlg.Caption || !f.Visible)
+                            continue;
+                        busy = true;
+                        if (step++ == 1)
+                            f.Controls.Find("txt输入", true)[0].Text = "abc";
+                        ((Button)f.Controls.Find("btn确定", true)[0]).PerformClick();
+                        busy = false;
+                    }
+                };
+                typist.Start();
+                Assert.Equal(DialogResult.OK, dlg.ShowTextInputDialog("", "", "*"));
+                Assert.Equal("abc", dlg.Text);
+                Assert.Equal(new[] { "警告" }, closer.Captions);
             }
         }
     }
