@@ -75,34 +75,40 @@ namespace Pub.EX6.Win.Tests
         }
 
         /// <summary>
-        /// Stands for the main window: reads message 0xC50 the way frmMainForm.WndProc does.
+        /// Stands for a program window: reads messages 0xC50 and 0xA50 the way frmMainForm.WndProc does.
         /// </summary>
-        class StateReceiver : Form
+        class Receiver : Form
         {
-            public string Received;
+            public string Status, Package;
 
             protected override void WndProc(ref Message m)
             {
                 if (m.Msg == 0xC50)
-                {
-                    Received = SystemTool.GetStringDataFromIntPtr(m.LParam);
-                    return;
-                }
-                base.WndProc(ref m);
+                    Status = SystemTool.GetStringDataFromIntPtr(m.LParam);
+                else if (m.Msg == 0xA50)
+                    Package = SystemTool.GetStringDataFromIntPtr(m.LParam);
+                else
+                    base.WndProc(ref m);
             }
         }
 
         [Fact]
-        public void SetMainFormStateReachesTheMainWindowsWndProc()
+        public void StateTextReachesTheMainWindow_MessagePackagesTheOtherWindows()
         {
-            using (StateReceiver main = new StateReceiver())
+            using (Receiver main = new Receiver())
+            using (Receiver other = new Receiver())
             {
+                main.Show();
+                other.Show();
                 IntPtr old = SysInfo.MainFormHandle;
                 SysInfo.MainFormHandle = main.Handle;
                 try
                 {
                     SystemTool.SetMainFormState("正在加载模块：销售订单");
-                    Assert.Equal("正在加载模块：销售订单", main.Received);
+                    Assert.Equal("正在加载模块：销售订单", main.Status);
+                    // the main window forwards the packages it handles: sending them back to it would loop
+                    SystemTool.SendAllWindowMessage("消息包");
+                    Assert.Equal(new[] { null, "消息包" }, new[] { main.Package, other.Package });
                 }
                 finally
                 {
