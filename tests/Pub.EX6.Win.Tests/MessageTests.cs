@@ -159,7 +159,7 @@ namespace Pub.EX6.Win.Tests
         public void ListeningPutsTheUsersAddressOnTheOnlineList_StopServiceTakesItOff()
         {
             TestAccountSet.Create();
-            DataBase.fnSetLoginName("ADMIN");
+            Assert.True(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "ADMIN", ""));
             using (FastUDP udp = Listen(FreePort(), null))
             {
                 try

@@ -147,12 +147,12 @@ namespace Pub.SysMessage
             }
             DataBase v_DB = new DataBase();
             string v_网络标识 = fn本机网络标识();
-            int v_Rows = v_DB.ExecuteSql("UPDATE 在线用户 SET 网络标识=@p0, 最后活动时间=getdate() WHERE 登录名=@p1 AND 计算机名=@p2",
-                v_网络标识, v_登录名, Environment.MachineName);
+            int v_Rows = v_DB.ExecuteSql("UPDATE 在线用户 SET 网络标识=@p0, 最后活动时间=@p1 WHERE 登录名=@p2 AND 计算机名=@p3",
+                v_网络标识, DateTime.Now, v_登录名, Environment.MachineName);
             if (v_Rows == 0)
             {
-                v_DB.ExecuteSql("INSERT INTO 在线用户 (登录名, 计算机名, 网络标识, 登录时间, 最后活动时间) VALUES (@p0, @p1, @p2, getdate(), getdate())",
-                    v_登录名, Environment.MachineName, v_网络标识);
+                v_DB.ExecuteSql("INSERT INTO 在线用户 (登录名, 计算机名, 网络标识, 登录时间, 最后活动时间) VALUES (@p0, @p1, @p2, @p3, @p3)",
+                    v_登录名, Environment.MachineName, v_网络标识, DateTime.Now);
             }
         }
 
