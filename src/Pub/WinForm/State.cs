@@ -101,8 +101,8 @@ namespace Pub.WinForm
 
             // 登记在线用户
             v_DB.ExecuteSql("DELETE FROM 在线用户 WHERE 登录名=@p0 AND 计算机名=@p1", v_Info.登录名, Environment.MachineName);
-            v_DB.ExecuteSql("INSERT INTO 在线用户 (登录名, 计算机名, 登录时间, 最后活动时间) VALUES (@p0, @p1, @p2, @p2)",
-                v_Info.登录名, Environment.MachineName, DateTime.Now);
+            v_DB.ExecuteSql("INSERT INTO 在线用户 (登录名, 计算机名, 网络标识, 登录时间, 最后活动时间) VALUES (@p0, @p1, @p2, @p3, @p3)",
+                v_Info.登录名, Environment.MachineName, Pub.SysMessage.MessageManager.fn本机网络标识(), DateTime.Now);
             AddLog("信息", v_Info.登录名 + "从 " + SystemInformation.ComputerName + " 计算机登录 " + AppInfo.ApplicationName);
             return true;
         }
