@@ -163,3 +163,61 @@ INSERT INTO CONFIG (参数, 参数值) VALUES ('是否启用系统公告', 'Fals
 INSERT INTO CONFIG (参数, 参数值) VALUES ('本地服务器名称', '');
 
 -- ==== end of data access ====
+
+-- ==== 以下: 模块授权、授权消息、待办事项、服务器列表、一料一单计划催办 (issue 7) ====
+
+-- 授权策略: 禁止使用菜单项的规则. 菜单编码以规则的菜单编码开头的菜单项都在内; 登录名、角色编码为空时不限用户、角色;
+-- 提示信息附在拒绝时的警告后; 禁用的规则不起作用
+CREATE TABLE 授权策略 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    菜单编码 nvarchar(50) NOT NULL,
+    登录名 nvarchar(50) NULL,
+    角色编码 nvarchar(50) NULL,
+    提示信息 nvarchar(500) NULL,
+    禁用 bit NOT NULL DEFAULT 0
+);
+
+-- 授权消息: 发给用户的模块授权消息; 用户在消息窗口中确认后已读=1
+CREATE TABLE 授权消息 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    登录名 nvarchar(50) NOT NULL,
+    标题 nvarchar(200) NULL,
+    内容 nvarchar(4000) NULL,
+    发送时间 datetime NOT NULL,
+    已读 bit NOT NULL DEFAULT 0
+);
+
+-- 待办事项: 用户的待办工作(我的工作); 模块编码和审批状态ID打开处理它的模块; 处理它的模块在完成后置已完成=1
+CREATE TABLE 待办事项 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    登录名 nvarchar(50) NOT NULL,
+    标题 nvarchar(200) NOT NULL,
+    内容 nvarchar(4000) NULL,
+    模块编码 nvarchar(100) NULL,
+    审批状态ID nvarchar(100) NULL,
+    发送人 nvarchar(50) NULL,
+    发送时间 datetime NOT NULL,
+    已完成 bit NOT NULL DEFAULT 0
+);
+
+-- 服务器列表: 各服务器(ServerAdapter.Serverlist); 地址为登录时的服务器地址, 与当前服务器相同的一行是本地服务器
+CREATE TABLE 服务器列表 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    服务器名称 nvarchar(100) NOT NULL,
+    地址 nvarchar(100) NOT NULL,
+    是主服务器 bit NOT NULL DEFAULT 0,
+    备注 nvarchar(500) NULL
+);
+
+-- 一料一单计划催办: 发给用户的计划催办提醒; 用户在提醒窗口中确认后已读=1
+CREATE TABLE 一料一单计划催办 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    登录名 nvarchar(50) NOT NULL,
+    计划编号 nvarchar(50) NULL,
+    催办内容 nvarchar(4000) NULL,
+    催办人 nvarchar(50) NULL,
+    催办时间 datetime NOT NULL,
+    已读 bit NOT NULL DEFAULT 0
+);
+
+-- ==== end of issue 7 ====
