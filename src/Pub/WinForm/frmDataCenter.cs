@@ -8,7 +8,7 @@ namespace Pub.WinForm
 {
     /// <summary>
     /// 我的工作: 当前用户未完成的待办事项. 打开一项时由主窗口的fn执行状态模块以它的模块编码和审批状态ID打开处理它的模块,
-    /// 本窗口随即最小化(模块窗口关闭后主窗口再把它激活); 每次激活时重新读取
+    /// 本窗口随即最小化(模块窗口关闭后主窗口再把它激活); 打开和每次激活时重新读取
     /// </summary>
     public class frmDataCenter : Form
     {
@@ -49,6 +49,7 @@ namespace Pub.WinForm
 
             this.Controls.Add(grd待办);
             this.Controls.Add(pan按钮);
+            this.Load += delegate { fn刷新(); };
             this.Activated += delegate { fn刷新(); };
         }
 
