@@ -13,7 +13,6 @@ using DevExpress.XtraTab;
 using System.Data;
 using Microsoft.Win32;
 using Pub.WinForm.Sys;
-using Pub.Interface.DBUpdate.Client;
 using Pub.WinForm.Controls.Designer.Command;
 
 namespace Pub.EX6.Win.Forms
@@ -403,7 +402,7 @@ namespace Pub.EX6.Win.Forms
         /// </summary>
         private void mit锁定_Click(object sender, EventArgs e)
         {
-            using (Pub.WinForm.Forms.AppLock sd = new Pub.WinForm.Forms.AppLock())
+            using (Pub.EX6.Win.Forms.AppLock sd = new Pub.EX6.Win.Forms.AppLock())
             {
                 DialogResult r = DialogResult.Cancel;
                 try

@@ -13,7 +13,6 @@ using Pub.WinForm.Login;
 using Pub.Interface;
 using DevExpress.XtraTreeList.Nodes;
 using Pub;
-using Pub.WinForm.DataForm;
 using Pub.EX6.Win.UserCtrl;
 using DevExpress.Utils;
 

@@ -37,7 +37,6 @@ using System.IO;
 using Pub.WinForm.Controls;
 using DevExpress.XtraEditors;
 using Pub.WinForm.ExceptionHandler;
-using Pub.Interface.DBUpdate.Client;
 using DevExpress.XtraEditors.Controls;
 
 namespace Pub.EX6.Win.Forms

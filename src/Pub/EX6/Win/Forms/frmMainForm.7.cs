@@ -11,7 +11,7 @@ namespace Pub.EX6.Win.Forms
     /// <summary>
     /// 单文档主窗体
     /// </summary>
-    public class frmMainForm : RibbonForm
+    public partial class frmMainForm : RibbonForm
     {
         /// <summary>
         /// The hover image is twice SkinImageSize in each dimension: 116x86 against 58x43.

@@ -479,7 +479,6 @@ namespace Pub.EX6.Win.Forms
         }
 
         private IDictionary<object, DevExpress.XtraBars.Docking2010.Views.BaseDocument> documentsCore = new Dictionary<object, DevExpress.XtraBars.Docking2010.Views.BaseDocument>();
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarSubItem bsView;
         private DevExpress.XtraBars.BarSubItem bsTools;
         private DevExpress.XtraBars.BarSubItem bsHelp;
