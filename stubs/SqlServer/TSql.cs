@@ -50,6 +50,12 @@ namespace SqlServer.StandIn
             // CREATE TABLE options: PRIMARY KEY CLUSTERED, ON [PRIMARY]
             fnRule(@"\b(?:NON)?CLUSTERED\b", m => ""),
             fnRule(@"\bON\s+\[PRIMARY\]", m => ""),
+            // BACKUP DATABASE <catalog> TO DISK = <file> -> VACUUM INTO <file>: a copy of the catalog's file
+            fnRule(@"\bBACKUP\s+DATABASE\s+(?:@\w+|\[[^\]]*\]|\w+)\s+TO\s+DISK\s*=\s*", m => "VACUUM INTO "),
+            // ALTER INDEX ALL ON <table> REBUILD -> REINDEX <table>
+            fnRule(@"\bALTER\s+INDEX\s+ALL\s+ON\s+((?:\[[^\]]*\]|\w)+)\s+REBUILD\b", m => "REINDEX " + m.Groups[1].Value),
+            // DBCC CHECKDB WITH TABLERESULTS, NO_INFOMSGS -> one row per error found, in column MessageText
+            fnRule(@"\bDBCC\s+CHECKDB\s+WITH\s+TABLERESULTS\s*,\s*NO_INFOMSGS\b", m => "SELECT integrity_check AS MessageText FROM pragma_integrity_check WHERE integrity_check<>'ok'"),
         };
 
         private static Tuple<Regex, MatchEvaluator> fnRule(string pattern, MatchEvaluator evaluator)

@@ -163,3 +163,16 @@ INSERT INTO CONFIG (参数, 参数值) VALUES ('是否启用系统公告', 'Fals
 INSERT INTO CONFIG (参数, 参数值) VALUES ('本地服务器名称', '');
 
 -- ==== end of data access ====
+
+-- ==== 以下: 服务器列表 (issue 8: StartUp.ServerBrowser edits it, Servers.ServerAdapter reads it) ====
+
+-- 服务器列表: the servers the client can sign in to; 是主服务器 marks the main one
+CREATE TABLE 服务器列表 (
+    ID uniqueidentifier NOT NULL PRIMARY KEY,
+    服务器名称 nvarchar(100) NOT NULL,
+    地址 nvarchar(200) NOT NULL,
+    是主服务器 bit NOT NULL DEFAULT 0,
+    备注 nvarchar(500) NULL
+);
+
+-- ==== end of 服务器列表 ====
