@@ -15,9 +15,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 
 using pub=Pub.WinForm;
-using EX6=Pub.Class.dbo;
 using Microsoft.Win32;
-using Pub.Class;
 using Pub.WinForm.StartUp;
 using Pub.SysMessage;
 using Pub;
@@ -26,7 +24,6 @@ using Pub.WinForm.Net;
 using Pub.SysMessage.MsgService;
 
 using System.Drawing.Drawing2D;
-using Pub.XtraReport;
 using System.Net.Sockets;
 
 #endregion

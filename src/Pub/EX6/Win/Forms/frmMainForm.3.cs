@@ -5,15 +5,12 @@ using DevExpress.XtraBars;
 using Pub.WinForm;
 using Pub.WinForm.SysFile;
 using System.Drawing;
-using Pub.Utility;
 using System.IO;
-using Pub.WinForm.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using System.Data;
 using Microsoft.Win32;
 using Pub.WinForm.Sys;
-using Pub.WinForm.Controls.Designer.Command;
 
 namespace Pub.EX6.Win.Forms
 {

@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Pub.DataAccess;
 using Pub.WinForm;
 using Pub.WinForm.DataAccess;
 using System.Data;
 using Pub.WinForm.View;
 using Pub.WinForm.Data;
-using Pub.WinForm.Scheduler;
-using Pub.WinForm.Login;
 using Pub.Interface;
 using DevExpress.XtraTreeList.Nodes;
 using Pub;
-using Pub.EX6.Win.UserCtrl;
 using DevExpress.Utils;
 
 namespace Pub.EX6.Win.Forms

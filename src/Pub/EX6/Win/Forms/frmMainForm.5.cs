@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Pub.WinForm.Forms;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid;
 
@@ -13,30 +12,19 @@ using DevExpress.XtraGrid;
 using Pub.EX6.Win;
 
 using System.Runtime.InteropServices;
-using Pub.PictureEx;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.ViewInfo;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
-using Pub.Agent.SL.CEF;
-using Pub.WinForm.DataForms;
 
 using Pub.WinForm;
-using Pub.WinForm.Controls.Bar;
-using Pub.WinForm.Controls.Sys;
 using Pub.WinForm.App;
-using Pub.WinForm.Facilities.TimeScale;
 using Pub.WinForm.Data;
 using Pub.WinForm.DataAccess;
-using Pub.PrinterEx;
-using Pub.Agent.MP;
 
 using System.Linq;
 using System.IO;
 
-using Pub.WinForm.Controls;
 using DevExpress.XtraEditors;
-using Pub.WinForm.ExceptionHandler;
 using DevExpress.XtraEditors.Controls;
 
 namespace Pub.EX6.Win.Forms

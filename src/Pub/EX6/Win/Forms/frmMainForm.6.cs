@@ -5,25 +5,20 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pub.WinForm;
 using Pub.WinForm.DataAccess;
-using Pub.WinForm.Controls;
 using Pub.WinForm.Skin;
 using System.IO;
 using Pub.Interface.DBUpdate;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
 using Pub.SysMessage;
-using ExWindow;
 using Pub.WinForm.App;
-using Pub.WinForm.Controls.XtraForm;
 using DevExpress.XtraTab.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using Pub.WinForm.StartUp;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Pub.WinForm.DBTools.Forms;
-using Pub.WinForm.StartUp.SkinManager;
 namespace Pub.EX6.Win.Forms
 {
     public partial class frmMainForm : RibbonForm

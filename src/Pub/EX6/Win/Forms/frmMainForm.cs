@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using System.Data;
-using Pub.WinForm.BaseForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.Threading;
@@ -15,50 +14,31 @@ using Pub.WinForm;
 using System.Drawing;
 using Pub.WinForm.DataAccess;
 using Pub.WinForm.View;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars.Docking;
-using DevExpress.BonusSkins;
 using DevExpress.XtraSplashScreen;
 using Pub.WinForm.Net;
 using System.Runtime.InteropServices;
 using System.Collections;
 
-using DevExpress.Data;
 using DevExpress.XtraCharts;
 
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Helpers;
-using DevExpress.XtraGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
-using DevExpress.XtraGrid.Registrator;
 
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.Import.OpenXml;
-using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraSpellChecker;
-using DevExpress.XtraSpellChecker.Native;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.Buttons;
 using DevExpress.XtraTab.ViewInfo;
-using DevExpress.XtraTreeList.Blending;
 
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Rows;
 using Pub;
-using Pub.WinForm.DataAccess.DBUpdate;
 using Pub.SysMessage.MsgService;
-using Pub.SysMessage.UDPMessage;
 using Pub.WinForm.StartUp;
 
 
