@@ -34,6 +34,16 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
+
+        /// <summary>
+        /// As on Windows, the window is never smaller than its frame (caption and borders): Mono would
+        /// wrap a smaller window's client height around to some 65 000 pixels.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            Size frame = SizeFromClientSize(Size.Empty);
+            base.SetBoundsCore(x, y, Math.Max(width, frame.Width), Math.Max(height, frame.Height), specified);
+        }
     }
 
     public class RibbonQuickAccessToolbar
