@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 
@@ -36,6 +37,12 @@ namespace Pub
                 return;
             ProcessStartInfo psi = new ProcessStartInfo(file, arguments);
             psi.UseShellExecute = true;
+            if (file.IndexOf("://") >= 0 && Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // 没有Windows外壳: 网址交给桌面的打开程序
+                psi = new ProcessStartInfo("xdg-open", "\"" + file + "\"");
+                psi.UseShellExecute = false;
+            }
             using (Process p = Process.Start(psi))
             {
                 if (wait && p != null)
