@@ -94,6 +94,14 @@ namespace Pub.WinForm.StartUp
             {
                 grd服务器.EndEdit();
                 this.BindingContext[__服务器列表].EndCurrentEdit();
+                // 网格用来新增的空行不算新增的服务器
+                foreach (DataRow dr in __服务器列表.Select(null, null, DataViewRowState.Added))
+                {
+                    if (dr["服务器名称"].ToString().Trim() == "" && dr["地址"].ToString().Trim() == "" && dr["备注"].ToString().Trim() == "")
+                    {
+                        __服务器列表.Rows.Remove(dr);
+                    }
+                }
                 foreach (DataRow dr in __服务器列表.Rows)
                 {
                     if (dr.RowState != DataRowState.Deleted
