@@ -7,9 +7,9 @@ namespace DevExpress.Skins
     public static class SkinManager
     {
         /// <summary>
-        /// Names of the registered skins, in registration order.
+        /// Names of the registered skins, in registration order (Pub.WinForm.Skin.SkinManager lists them).
         /// </summary>
-        internal static readonly List<string> Skins = new List<string> { "Blue", "Black", "Silver" };
+        public static readonly List<string> Skins = new List<string> { "Blue", "Black", "Silver" };
 
         /// <summary>
         /// Whether forms draw their frames with the skin.
@@ -67,7 +67,7 @@ namespace DevExpress.LookAndFeel
         /// <summary>
         /// Name of the active skin.
         /// </summary>
-        internal string SkinName = "Blue";
+        public string SkinName { get; private set; } = "Blue";
 
         public void SetSkinStyle(string skinName)
         {

@@ -48,39 +48,14 @@ namespace Pub.WinForm.Skin
         /// </summary>
         public static void ShowSKinManager()
         {
-            using (frm皮肤选择 v_Form = new frm皮肤选择(fn皮肤列表(), fn当前皮肤()))
+            DevExpress.LookAndFeel.UserLookAndFeel v_LookAndFeel = DevExpress.LookAndFeel.UserLookAndFeel.Default;
+            using (frm皮肤选择 v_Form = new frm皮肤选择(DevExpress.Skins.SkinManager.Skins.ToArray(), v_LookAndFeel.SkinName))
             {
                 if (v_Form.ShowDialog() == DialogResult.OK && v_Form.p_皮肤 != null)
                 {
-                    fn应用皮肤(v_Form.p_皮肤);
+                    v_LookAndFeel.SetSkinStyle(v_Form.p_皮肤);
                 }
             }
-        }
-
-        /// <summary>
-        /// 界面皮肤列表(已注册的皮肤名称)
-        /// </summary>
-        private static string[] fn皮肤列表()
-        {
-            // TODO(lead, after merging dx): the names of the registered DevExpress skins.
-            return new string[0];
-        }
-
-        /// <summary>
-        /// 当前界面皮肤名称
-        /// </summary>
-        private static string fn当前皮肤()
-        {
-            // TODO(lead, after merging dx): the active skin of UserLookAndFeel.Default.
-            return "";
-        }
-
-        /// <summary>
-        /// 应用界面皮肤
-        /// </summary>
-        private static void fn应用皮肤(string 皮肤)
-        {
-            // TODO(lead, after merging dx): DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(皮肤);
         }
         #endregion
 
