@@ -132,6 +132,44 @@ namespace Pub.WinForm.DataAccess
         }
 
         /// <summary>
+        /// 把数据表中新增、修改、删除的行写入数据库表tableName: 写入columns各列, 按keyColumn的原值更新和删除; 然后确认修改
+        /// </summary>
+        public void fnSaveChanges(DataTable table, string tableName, string[] columns, string keyColumn)
+        {
+            string v_Sets = "";
+            string v_Params = "";
+            for (int i = 0; i < columns.Length; i++)
+            {
+                v_Sets += (i == 0 ? "" : ", ") + columns[i] + "=@p" + i;
+                v_Params += (i == 0 ? "" : ", ") + "@p" + i;
+            }
+            foreach (DataRow v_Row in table.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
+            {
+                if (v_Row.RowState == DataRowState.Deleted)
+                {
+                    ExecuteSql("DELETE FROM " + tableName + " WHERE " + keyColumn + "=@p0", v_Row[keyColumn, DataRowVersion.Original]);
+                    continue;
+                }
+                object[] v_Values = new object[columns.Length];
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    v_Values[i] = v_Row[columns[i]];
+                }
+                if (v_Row.RowState == DataRowState.Added)
+                {
+                    ExecuteSql("INSERT INTO " + tableName + " (" + string.Join(", ", columns) + ") VALUES (" + v_Params + ")", v_Values);
+                }
+                else
+                {
+                    Array.Resize(ref v_Values, columns.Length + 1);
+                    v_Values[columns.Length] = v_Row[keyColumn, DataRowVersion.Original];
+                    ExecuteSql("UPDATE " + tableName + " SET " + v_Sets + " WHERE " + keyColumn + "=@p" + columns.Length, v_Values);
+                }
+            }
+            table.AcceptChanges();
+        }
+
+        /// <summary>
         /// 执行以GO行分隔的批量SQL, 各批依次执行
         /// </summary>
         public void ExecuteBatchSql(string sql)

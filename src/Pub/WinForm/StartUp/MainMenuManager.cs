@@ -112,37 +112,7 @@ namespace Pub.WinForm.StartUp
                     return;
                 }
             }
-            DataBase v_DB = new DataBase();
-            foreach (DataRow v_Row in __菜单.Rows)
-            {
-                if (v_Row.RowState == DataRowState.Deleted)
-                {
-                    v_DB.ExecuteSql("DELETE FROM 菜单 WHERE 菜单ID=@p0", v_Row["菜单ID", DataRowVersion.Original]);
-                }
-                else if (v_Row.RowState == DataRowState.Added || v_Row.RowState == DataRowState.Modified)
-                {
-                    object[] v_Values = new object[__列.Length];
-                    string v_Sets = "";
-                    string v_Params = "";
-                    for (int i = 0; i < __列.Length; i++)
-                    {
-                        v_Values[i] = v_Row[__列[i]];
-                        v_Sets += (i == 0 ? "" : ", ") + __列[i] + "=@p" + i;
-                        v_Params += (i == 0 ? "" : ", ") + "@p" + i;
-                    }
-                    if (v_Row.RowState == DataRowState.Added)
-                    {
-                        v_DB.ExecuteSql("INSERT INTO 菜单 (" + string.Join(", ", __列) + ") VALUES (" + v_Params + ")", v_Values);
-                    }
-                    else
-                    {
-                        Array.Resize(ref v_Values, __列.Length + 1);
-                        v_Values[__列.Length] = v_Row["菜单ID", DataRowVersion.Original];
-                        v_DB.ExecuteSql("UPDATE 菜单 SET " + v_Sets + " WHERE 菜单ID=@p" + __列.Length, v_Values);
-                    }
-                }
-            }
-            __菜单.AcceptChanges();
+            new DataBase().fnSaveChanges(__菜单, "菜单", __列, "菜单ID");
         }
     }
 }

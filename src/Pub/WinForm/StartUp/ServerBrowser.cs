@@ -111,26 +111,11 @@ namespace Pub.WinForm.StartUp
                         return;
                     }
                 }
-                DataBase db = new DataBase();
-                foreach (DataRow dr in __服务器列表.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
+                foreach (DataRow dr in __服务器列表.Select(null, null, DataViewRowState.Added))
                 {
-                    switch (dr.RowState)
-                    {
-                        case DataRowState.Added:
-                            dr["ID"] = Guid.NewGuid();
-                            db.ExecuteSql("INSERT INTO 服务器列表 (ID, 服务器名称, 地址, 是主服务器, 备注) VALUES (@p0, @p1, @p2, @p3, @p4)",
-                                dr["ID"], dr["服务器名称"], dr["地址"], ConvertEx.ToBoolean(dr["是主服务器"]), dr["备注"]);
-                            break;
-                        case DataRowState.Modified:
-                            db.ExecuteSql("UPDATE 服务器列表 SET 服务器名称=@p1, 地址=@p2, 是主服务器=@p3, 备注=@p4 WHERE ID=@p0",
-                                dr["ID"], dr["服务器名称"], dr["地址"], ConvertEx.ToBoolean(dr["是主服务器"]), dr["备注"]);
-                            break;
-                        case DataRowState.Deleted:
-                            db.ExecuteSql("DELETE FROM 服务器列表 WHERE ID=@p0", dr["ID", DataRowVersion.Original]);
-                            break;
-                    }
-                    dr.AcceptChanges();
+                    dr["ID"] = Guid.NewGuid();
                 }
+                new DataBase().fnSaveChanges(__服务器列表, "服务器列表", new string[] { "ID", "服务器名称", "地址", "是主服务器", "备注" }, "ID");
                 State.AddLog("服务器管理", "保存服务器列表");
                 Msg.Information("保存成功！");
             }

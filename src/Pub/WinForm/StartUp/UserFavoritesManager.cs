@@ -114,35 +114,7 @@ namespace Pub.WinForm.StartUp
                     return false;
                 }
             }
-            DataBase v_DB = new DataBase();
-            foreach (DataRow v_Row in v_Table.Rows)
-            {
-                if (v_Row.RowState == DataRowState.Deleted)
-                {
-                    v_DB.ExecuteSql("DELETE FROM User收藏夹 WHERE ID=@p0", v_Row["ID", DataRowVersion.Original]);
-                }
-                else if (v_Row.RowState == DataRowState.Added || v_Row.RowState == DataRowState.Modified)
-                {
-                    object[] v_Values = new object[__列.Length];
-                    string v_Sets = "";
-                    string v_Params = "";
-                    for (int i = 0; i < __列.Length; i++)
-                    {
-                        v_Values[i] = v_Row[__列[i]];
-                        v_Sets += (i == 0 ? "" : ", ") + __列[i] + "=@p" + i;
-                        v_Params += (i == 0 ? "" : ", ") + "@p" + i;
-                    }
-                    if (v_Row.RowState == DataRowState.Added)
-                    {
-                        v_DB.ExecuteSql("INSERT INTO User收藏夹 (" + string.Join(", ", __列) + ") VALUES (" + v_Params + ")", v_Values);
-                    }
-                    else
-                    {
-                        v_DB.ExecuteSql("UPDATE User收藏夹 SET " + v_Sets + " WHERE ID=@p0", v_Values);
-                    }
-                }
-            }
-            v_Table.AcceptChanges();
+            new DataBase().fnSaveChanges(v_Table, "User收藏夹", __列, "ID");
             return true;
         }
 
