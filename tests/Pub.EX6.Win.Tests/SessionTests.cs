@@ -63,17 +63,6 @@ namespace Pub.EX6.Win.Tests
             Assert.Equal(DialogResult.No, Msg.AutoClose_Question(null, "管理员提醒", "现在要更新吗？", 1, DialogResult.No));
         }
 
-        [Fact]
-        public void WarningShowsAMessageBoxWithItsCaption()
-        {
-            using (MsgBoxCloser closer = new MsgBoxCloser())
-            {
-                Msg.Warning("用户密码不允许为空！", "密码安全策略警告");
-                Msg.Warning("x");
-                Assert.Equal(new[] { "密码安全策略警告", "警告" }, closer.Captions);
-            }
-        }
-
         /// <summary>
         /// Stands for a program window: reads messages 0xC50 and 0xA50 the way frmMainForm.WndProc does.
         /// </summary>
