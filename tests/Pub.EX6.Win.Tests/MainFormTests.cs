@@ -399,6 +399,22 @@ namespace Pub.EX6.Win.Tests
         }
 
         [Fact]
+        public void FoldButton_HidesAndShowsTheTopPanel_AndKeepsItsStateInUserConfig()
+        {
+            Open("ADMIN", "");
+            Control top = Field<Control>("pan顶部");
+            ToolStripItem fold = Field<Control>("mainRibbon").Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "折叠");
+            fold.PerformClick();
+            Assert.False(top.Visible);
+            Assert.Equal("展开", fold.Text);
+            Assert.Equal("True", AppConfig.IniReadValue(Ini, "User", "Pan顶部Folded", ""));
+            fold.PerformClick();
+            Assert.True(top.Visible);
+            Assert.Equal("折叠", fold.Text);
+            Assert.Equal("False", AppConfig.IniReadValue(Ini, "User", "Pan顶部Folded", ""));
+        }
+
+        [Fact]
         public void MessagePacketSentToTheWindowsUdpPort_IsShown()
         {
             Open("ADMIN", "");
