@@ -434,6 +434,33 @@ namespace Pub.EX6.Win.Tests
         }
 
         [Fact]
+        public void WaitingMessages_ShowTheWarningIcon_MyMessagesShowsThem_TheUsersButtonListsWhoIsOnline()
+        {
+            AppConfig.IniWriteValue(Ini, "User", "MsgShow", "False");
+            Open("ADMIN", "");
+            FastUDP udp = Field<FastUDP>("updService");
+            Timer timer = Field<Timer>("timer短信息");
+            MessageInfo info = new MessageInfo { 消息类型 = MessageType.报警, 消息编号 = "2", 消息标题 = "管理员提醒", 消息数据 = "请备份数据" };
+            using (FastUDP sender = new FastUDP(null))
+            {
+                sender.SendBuff("127.0.0.1", udp.LocalPort, info.ToBytes());
+                Pump(() => MessageManager.CachedMessageCount > 0 && !timer.Enabled);
+            }
+            Assert.Equal(BarItemVisibility.Always, Field<BarButtonItem>("picMessage_Warning").Visibility);
+
+            Raise(Main, "bi我的消息_ItemClick", null, null);
+            Assert.Equal(0, MessageManager.CachedMessageCount);
+            Assert.Contains("请备份数据", PubObject.Pub提示窗口.Controls[0].Text);
+
+            Raise(Main, "picUsers_ItemClick", null, null);
+            Form users = PubObject.Pub用户管理窗口;
+            Assert.True(users.Visible);
+            DataGridView grid = users.Controls.OfType<DataGridView>().First();
+            Assert.Contains("ADMIN", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["登录名"].Value.ToString()));
+            Assert.Empty(Closer.Captions);
+        }
+
+        [Fact]
         public void IdleLock_OpensAfterTheConfiguredTime_UnlocksOnlyWithThePassword()
         {
             Db.ExecuteSql("UPDATE 用户 SET 密码='pw' WHERE 登录名='ADMIN'");
