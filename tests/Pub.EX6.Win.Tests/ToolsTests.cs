@@ -2,15 +2,20 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using Pub.EX6.Win.Forms;
 using Pub.Interface.DBUpdate;
 using Pub.WinForm;
 using Pub.WinForm.DataAccess;
 using Pub.WinForm.DBTools.Forms;
 using Pub.WinForm.Security;
 using Pub.WinForm.StartUp;
+using Pub.WinForm.Sys;
 using Pub.WinForm.SysFile;
 using Xunit;
 
@@ -39,6 +44,41 @@ namespace Pub.EX6.Win.Tests
         static object Scalar(string sql, params object[] args)
         {
             return new DataBase().GetScalarBySql(sql, args);
+        }
+
+        /// <summary>
+        /// Drives each modal dialog titled caption as it opens; from the message loop, since a timer tick
+        /// does not run while another (MsgBoxCloser's) is running.
+        /// </summary>
+        static Timer Drive(string caption, Action<Form> drive)
+        {
+            ArrayList done = new ArrayList();
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal && f.Visible && f.Text == caption && !done.Contains(f))
+                    {
+                        done.Add(f);
+                        f.BeginInvoke(drive, f);
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        static byte[] Png(int width, int height)
+        {
+            using (Bitmap bmp = new Bitmap(width, height))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.SetPixel(0, 0, Color.FromArgb(width, height, 0));
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
         }
 
         /// <summary>A fresh account set with ADMIN (empty password) signed in.</summary>
@@ -248,6 +288,95 @@ namespace Pub.EX6.Win.Tests
             finally
             {
                 File.Delete(lnk);
+            }
+        }
+
+        [Fact]
+        public void SplashScreenShowsTheStartFoldersLogoSplashPictureElseTheApplicationName()
+        {
+            string splash = Path.Combine(Application.StartupPath, "Logo", "Splash");
+            Directory.CreateDirectory(Path.GetDirectoryName(splash));
+            File.WriteAllBytes(splash, Png(64, 48));
+            State.p_IsNavigationClient = false;
+            try
+            {
+                Tools.ShowSplashScreen();
+                frm闪现窗口 f = Application.OpenForms.OfType<frm闪现窗口>().Single();
+                Assert.True(f.Visible);
+                Assert.Equal(Color.FromArgb(64, 48, 0).ToArgb(), ((Bitmap)f.BackgroundImage).GetPixel(0, 0).ToArgb());
+                Tools.CloseSplashScreen();
+                Assert.True(f.IsDisposed);
+
+                File.Delete(splash);
+                Tools.ShowSplashScreen();
+                f = Application.OpenForms.OfType<frm闪现窗口>().Single();
+                Assert.Null(f.BackgroundImage);
+                Assert.Equal(AppInfo.ApplicationName, Text(f, "lab名称"));
+            }
+            finally
+            {
+                Tools.CloseSplashScreen();
+                File.Delete(splash);
+            }
+        }
+
+        [Fact]
+        public void SkinManagerListsTheSkinsAndTheChosenOneBecomesTheLookAndFeelsSkin()
+        {
+            string old = UserLookAndFeel.Default.SkinName;
+            string chosen = DevExpress.Skins.SkinManager.Skins.First(s => s != old);
+            object[] listed = null;
+            try
+            {
+                using (Drive("选择皮肤", d =>
+                {
+                    ListBox list = d.Controls.OfType<ListBox>().Single();
+                    listed = list.Items.Cast<object>().ToArray();
+                    list.SelectedItem = chosen;
+                    ((Button)d.AcceptButton).PerformClick();
+                }))
+                {
+                    Pub.WinForm.Skin.SkinManager.ShowSKinManager();
+                }
+                Assert.Equal(DevExpress.Skins.SkinManager.Skins.ToArray(), listed);
+                Assert.Equal(chosen, UserLookAndFeel.Default.SkinName);
+            }
+            finally
+            {
+                UserLookAndFeel.Default.SetSkinStyle(old);
+            }
+        }
+
+        [Fact]
+        public void ExcelAddInIsCopiedWhenMissingOrNewer_AnUpToDateCopyOnlyWhenForced()
+        {
+            // Mono puts Environment.SpecialFolder.ApplicationData at $XDG_CONFIG_HOME.
+            string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string xla = home + "\\Reports\\微星报表.xla";
+            string copy = Path.Combine(home, "Microsoft", "AddIns", "微星报表.xla");
+            Directory.CreateDirectory(Path.Combine(home, "Reports"));
+            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            try
+            {
+                File.WriteAllText(xla, "v1");
+                ExcelInterFace.UpdateExcelAddIn(xla, false);
+                Assert.Equal("v1", File.ReadAllText(copy));
+                File.WriteAllText(copy, "本地");
+                ExcelInterFace.UpdateExcelAddIn(xla, false);
+                Assert.Equal("本地", File.ReadAllText(copy));
+                ExcelInterFace.UpdateExcelAddIn(xla, true);
+                Assert.Equal("v1", File.ReadAllText(copy));
+
+                File.WriteAllText(xla, "v2");
+                File.SetLastWriteTimeUtc(xla, DateTime.UtcNow.AddMinutes(1));
+                ExcelInterFace.UpdateExcelAddIn(xla, false);
+                Assert.Equal("v2", File.ReadAllText(copy));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
+                Directory.Delete(home, true);
             }
         }
 
