@@ -16,7 +16,7 @@ namespace Pub.EX6.Win.Tests
         public DataAccessTests()
         {
             TestAccountSet.Create();
-            DataBase.fnSetLoginName("");
+            State.CurrentUser.登录名 = "";
         }
 
         static DataBase Db
@@ -256,7 +256,7 @@ END
         [Fact]
         public void SystemEvent_IsLoggedWithTheSignedInUserAndThisComputer()
         {
-            DataBase.fnSetLoginName("u1");
+            State.CurrentUser.登录名 = "u1";
             using (da系统事件 sd = new da系统事件())
             {
                 sd.fn追加系统事件("信息", "从 X 计算机退出");
@@ -273,7 +273,7 @@ END
             Db.ExecuteSql(insert, "u1", Environment.MachineName);
             Db.ExecuteSql(insert, "u1", "其他计算机");
             Db.ExecuteSql(insert, "u2", Environment.MachineName);
-            DataBase.fnSetLoginName("u1");
+            State.CurrentUser.登录名 = "u1";
             using (daMessage sd = new daMessage())
             {
                 sd.fn离线当前用户();

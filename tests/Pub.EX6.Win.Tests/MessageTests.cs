@@ -179,7 +179,7 @@ namespace Pub.EX6.Win.Tests
                 }
                 finally
                 {
-                    DataBase.fnSetLoginName("");
+                    State.CurrentUser.登录名 = "";
                     PubObject.PubUDP控件 = null;
                 }
             }

@@ -95,7 +95,6 @@ namespace Pub.WinForm
 
             // 当前服务器、账套和登录名都在此切换
             DataBase.fnSetConnection(ip, 账套名称);
-            DataBase.fnSetLoginName(v_Info.登录名);
             AppInfo.CurrentAccountSetInfo = AppInfo.fnNewAccountSetInfo(账套名称 ?? "", v_显示账套名称);
             CurrentUser = v_Info;
 

@@ -24,22 +24,12 @@ namespace Pub.WinForm.DataAccess
             __Catalog = 账套名称 ?? "";
         }
 
-        private static string __LoginName = "";
-
         /// <summary>
-        /// 设置当前登录用户的登录名(离线、系统事件等记在此用户名下)
-        /// </summary>
-        public static void fnSetLoginName(string 登录名)
-        {
-            __LoginName = 登录名 ?? "";
-        }
-
-        /// <summary>
-        /// 当前登录名, 未登录时为""
+        /// 当前登录用户的登录名(离线、系统事件等记在此用户名下), 未登录时为""
         /// </summary>
         public static string CurrentLoginName
         {
-            get { return __LoginName; }
+            get { return State.CurrentUser.登录名 ?? ""; }
         }
 
         /// <summary>
