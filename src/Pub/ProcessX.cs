@@ -35,6 +35,9 @@ namespace Pub
         {
             if (file.IndexOf("://") < 0 && !File.Exists(file))
                 return;
+            // 程序路径中的"\"按本机的分隔符启动
+            if (file.IndexOf("://") < 0)
+                file = file.Replace('\\', Path.DirectorySeparatorChar);
             ProcessStartInfo psi = new ProcessStartInfo(file, arguments);
             psi.UseShellExecute = true;
             if (file.IndexOf("://") >= 0 && Environment.OSVersion.Platform == PlatformID.Unix)

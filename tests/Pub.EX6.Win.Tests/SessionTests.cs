@@ -11,7 +11,7 @@ namespace Pub.EX6.Win.Tests
     public class SessionTests
     {
         [Fact]
-        public void IniKeysWrittenWithATrailingSpaceReadBackWithout_SectionAndKeyIgnoreCase()
+        public void IniKeysWrittenWithATrailingSpaceReadBackWithout_SectionKeyAndFileNameIgnoreCase()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".INI");
             try
@@ -24,6 +24,11 @@ namespace Pub.EX6.Win.Tests
                 Assert.Equal("srv", AppConfig.IniReadValue(file, "Login", "LastLoginServer", ""));
                 Assert.Equal("x", AppConfig.IniReadValue(file, "Login", "MsgSound", "x"));
                 Assert.Single(Array.FindAll(File.ReadAllLines(file), l => l.ToUpper().StartsWith("MSGSOUND")));
+                // 文件名的大小写不同也是同一个文件(程序写"UserConfig.ini", 读"UserConfig.INI")
+                string lower = Path.GetDirectoryName(file) + "\\" + Path.GetFileNameWithoutExtension(file) + ".ini";
+                AppConfig.IniWriteValue(lower, "Login", "LastLoginServer", "srv2");
+                Assert.Equal("srv2", AppConfig.IniReadValue(file, "Login", "LastLoginServer", ""));
+                Assert.Single(Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileNameWithoutExtension(file) + ".*"));
             }
             finally
             {

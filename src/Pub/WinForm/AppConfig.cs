@@ -136,6 +136,7 @@ namespace Pub.WinForm
         /// </summary>
         public static void IniWriteValue(string file, string section, string key, string value)
         {
+            file = fnFileName(file);
             List<string> v_Lines = new List<string>(fnReadLines(file));
             string v_Key = key.Trim();
             string v_Line = v_Key + "=" + (value ?? "");
@@ -169,8 +170,30 @@ namespace Pub.WinForm
             File.WriteAllLines(file, v_Lines.ToArray(), Encoding.UTF8);
         }
 
+        /// <summary>
+        /// 与Windows一样, 文件名不区分大小写: 目录中已有只是大小写不同的文件时用它
+        /// </summary>
+        private static string fnFileName(string file)
+        {
+            string v_File = file.Replace('\\', Path.DirectorySeparatorChar);
+            string v_Folder = Path.GetDirectoryName(v_File);
+            if (File.Exists(v_File) || !Directory.Exists(v_Folder))
+            {
+                return file;
+            }
+            foreach (string v_Name in Directory.GetFiles(v_Folder))
+            {
+                if (string.Equals(Path.GetFileName(v_Name), Path.GetFileName(v_File), StringComparison.OrdinalIgnoreCase))
+                {
+                    return v_Name;
+                }
+            }
+            return file;
+        }
+
         private static string[] fnReadLines(string file)
         {
+            file = fnFileName(file);
             if (!File.Exists(file))
             {
                 return new string[0];
