@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms suite: each component's localizer (whose static Active the
 // application sets), its resource localizer (the base of the application's Chinese localizers)
-// and its string-id enum. Enums whose names the application does not use are empty: their ids
-// are cast from numbers and their built-in text is the number.
+// and its string-id enum. The editors' and the grid's enums hold the ids of the texts the
+// stand-in's message box and find panel ask for; other enums whose names the application does not
+// use are empty: their ids are cast from numbers and their built-in text is the number.
 using DevExpress.Utils.Localization;
 
 namespace DevExpress.Accessibility
@@ -40,14 +41,24 @@ namespace DevExpress.XtraCharts.Localization
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum EditorsStringId { }
+    public enum EditorsStringId
+    {
+        XtraMessageBoxOkButtonText,
+        XtraMessageBoxCancelButtonText,
+        XtraMessageBoxYesButtonText,
+        XtraMessageBoxNoButtonText
+    }
     public class Localizer : XtraLocalizer<EditorsStringId> { }
     public class EditorsResLocalizer : Localizer { }
 }
 
 namespace DevExpress.XtraGrid.Localization
 {
-    public enum GridStringId { }
+    public enum GridStringId
+    {
+        FindControlFindButton,
+        FindControlClearButton
+    }
     public class GridLocalizer : XtraLocalizer<GridStringId> { }
     public class GridResLocalizer : GridLocalizer { }
 }

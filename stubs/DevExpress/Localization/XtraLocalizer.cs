@@ -9,9 +9,10 @@ namespace DevExpress.Utils.Localization
     public class XtraLocalizer<T> where T : struct
     {
         /// <summary>
-        /// The localizer the component asks for its strings (one per T).
+        /// The localizer the component asks for its strings (one per T); this base one until the
+        /// application sets another.
         /// </summary>
-        public static XtraLocalizer<T> Active { get; set; }
+        public static XtraLocalizer<T> Active { get; set; } = new XtraLocalizer<T>();
 
         /// <summary>
         /// Name of the language this localizer supplies.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Localization;
 
 namespace DevExpress.XtraGrid
 {
@@ -14,7 +15,8 @@ namespace DevExpress.XtraGrid
 namespace DevExpress.XtraGrid.Controls
 {
     /// <summary>
-    /// The grid's find panel: a search box with a Find and a Clear button to its right.
+    /// The grid's find panel: a search box with a Find and a Clear button to its right, their texts
+    /// asked of the grid's active localizer.
     /// </summary>
     public class FindControl : Panel
     {
@@ -27,8 +29,8 @@ namespace DevExpress.XtraGrid.Controls
             Dock = DockStyle.Top;
             Height = 30;
             findEdit.SetBounds(4, 4, 150, 22);
-            findButton.Text = "Find";
-            clearButton.Text = "Clear";
+            findButton.Text = GridLocalizer.Active.GetLocalizedString(GridStringId.FindControlFindButton);
+            clearButton.Text = GridLocalizer.Active.GetLocalizedString(GridStringId.FindControlClearButton);
             Controls.Add(findEdit);
             Controls.Add(findButton);
             Controls.Add(clearButton);
