@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace Pub.WinForm
 {
@@ -24,7 +25,7 @@ namespace Pub.WinForm
         public static DialogResult Question(string text, string caption, DialogResult defaultButton)
         {
             MessageBoxDefaultButton v_Default = defaultButton == DialogResult.No ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1;
-            return MessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, v_Default);
+            return XtraMessageBox.Show(text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, v_Default);
         }
 
         /// <summary>
@@ -53,7 +54,7 @@ namespace Pub.WinForm
         /// </summary>
         public static void Warning(string text, string caption)
         {
-            MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            XtraMessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -61,7 +62,7 @@ namespace Pub.WinForm
         /// </summary>
         public static void Information(string text)
         {
-            MessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            XtraMessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
 
