@@ -20,12 +20,17 @@ namespace DevExpressHelper.Localizer
         }
 
         /// <summary>
-        /// Returns the Chinese text for a GridStringId. No id has a translation yet, so every id
-        /// falls through to the base localizer and shows the component's default wording; a
-        /// translation is added as a case of a switch placed before the base call.
+        /// Returns the Chinese text for a GridStringId; an id without a case gets the base wording.
         /// </summary>
         public override string GetLocalizedString(GridStringId id)
         {
+            switch (id)
+            {
+                case GridStringId.FindControlFindButton:
+                    return "查找";
+                case GridStringId.FindControlClearButton:
+                    return "清除";
+            }
             return base.GetLocalizedString(id);
         }
     }

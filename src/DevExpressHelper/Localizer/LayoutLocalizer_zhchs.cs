@@ -3,8 +3,8 @@ using DevExpress.XtraLayout.Localization;
 namespace DevExpressHelper.Localizer
 {
     /// <summary>
-    /// Simplified Chinese localizer for the layout control strings. It takes effect once
-    /// Language.ActiveChinese makes it the active localizer.
+    /// Localizer for the layout control strings that Language.ActiveChinese makes active; every id
+    /// gets the base wording.
     /// </summary>
     public class LayoutLocalizer_zhchs : LayoutResLocalizer
     {
@@ -17,16 +17,6 @@ namespace DevExpressHelper.Localizer
             {
                 return "简体中文";
             }
-        }
-
-        /// <summary>
-        /// Returns the Chinese text for a LayoutStringId. No id has a translation yet, so every id
-        /// falls through to the base localizer and shows the component's default wording; a
-        /// translation is added as a case of a switch placed before the base call.
-        /// </summary>
-        public override string GetLocalizedString(LayoutStringId id)
-        {
-            return base.GetLocalizedString(id);
         }
     }
 }

@@ -20,12 +20,21 @@ namespace DevExpressHelper.Localizer
         }
 
         /// <summary>
-        /// Returns the Chinese text for a EditorsStringId. No id has a translation yet, so every id
-        /// falls through to the base localizer and shows the component's default wording; a
-        /// translation is added as a case of a switch placed before the base call.
+        /// Returns the Chinese text for an EditorsStringId; an id without a case gets the base wording.
         /// </summary>
         public override string GetLocalizedString(EditorsStringId id)
         {
+            switch (id)
+            {
+                case EditorsStringId.XtraMessageBoxOkButtonText:
+                    return "确定";
+                case EditorsStringId.XtraMessageBoxCancelButtonText:
+                    return "取消";
+                case EditorsStringId.XtraMessageBoxYesButtonText:
+                    return "是";
+                case EditorsStringId.XtraMessageBoxNoButtonText:
+                    return "否";
+            }
             return base.GetLocalizedString(id);
         }
     }
