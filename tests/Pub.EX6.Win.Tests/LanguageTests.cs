@@ -1,12 +1,17 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Localization;
 using DevExpress.XtraCharts.Localization;
+using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraPivotGrid.Localization;
 using DevExpress.XtraPrinting.Localization;
 using DevExpress.XtraReports.Localization;
 using DevExpress.XtraRichEdit.Localization;
 using DevExpress.XtraScheduler.Localization;
 using DevExpressHelper;
+using Pub.WinForm;
 using Xunit;
 
 namespace Pub.EX6.Win.Tests
@@ -36,6 +41,41 @@ namespace Pub.EX6.Win.Tests
             Assert.Equal("9999", SchedulerLocalizer.Active.GetLocalizedString((SchedulerStringId)9999));
 
             Assert.Equal(9F, AppearanceObject.DefaultFont.SizeInPoints);
+        }
+
+        [Fact]
+        public void ActiveChinese_LabelsTheFindPanelAndTheMessageBoxButtonsInChinese()
+        {
+            Language.ActiveChinese();
+
+            FindControl find = new FindControl();
+            Assert.Equal("查找", find.FindButton.Text);
+            Assert.Equal("清除", find.ClearButton.Text);
+
+            // Reads the buttons of each box that opens, then presses its default button.
+            List<string> texts = new List<string>();
+            ArrayList known = new ArrayList(Application.OpenForms);
+            using (Timer reader = new Timer { Interval = 50 })
+            {
+                reader.Tick += delegate
+                {
+                    foreach (Form f in new ArrayList(Application.OpenForms))
+                    {
+                        if (!known.Contains(f) && f.Modal && f.Visible)
+                        {
+                            known.Add(f);
+                            foreach (Control c in f.Controls)
+                                if (c is Button)
+                                    texts.Add(c.Text);
+                            ((Button)f.AcceptButton).PerformClick();
+                        }
+                    }
+                };
+                reader.Start();
+                Assert.Equal(DialogResult.No, Msg.Question("重新登录吗？", "询问", DialogResult.No));
+                Msg.Warning("不能为空");
+            }
+            Assert.Equal(new[] { "是", "否", "确定" }, texts);
         }
     }
 }
