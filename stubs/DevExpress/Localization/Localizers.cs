@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress WinForms suite: each component's localizer (whose static Active the
 // application sets), its resource localizer (the base of the application's Chinese localizers)
 // and its string-id enum. The editors' and the grid's enums hold the ids of the texts the
-// stand-in's message box and find panel ask for; other enums whose names the application does not
-// use are empty: their ids are cast from numbers and their built-in text is the number.
+// stand-in's message box and find panel ask for, each with its built-in text as its Description;
+// other enums whose names the application does not use are empty: their ids are cast from numbers
+// and their built-in text is the number.
+using System.ComponentModel;
 using DevExpress.Utils.Localization;
 
 namespace DevExpress.Accessibility
@@ -43,9 +45,13 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum EditorsStringId
     {
+        [Description("OK")]
         XtraMessageBoxOkButtonText,
+        [Description("Cancel")]
         XtraMessageBoxCancelButtonText,
+        [Description("Yes")]
         XtraMessageBoxYesButtonText,
+        [Description("No")]
         XtraMessageBoxNoButtonText
     }
     public class Localizer : XtraLocalizer<EditorsStringId> { }
@@ -56,7 +62,9 @@ namespace DevExpress.XtraGrid.Localization
 {
     public enum GridStringId
     {
+        [Description("Find")]
         FindControlFindButton,
+        [Description("Clear")]
         FindControlClearButton
     }
     public class GridLocalizer : XtraLocalizer<GridStringId> { }
