@@ -149,6 +149,20 @@ namespace Pub.EX6.Win.Tests
         }
 
         [Fact]
+        public void ALogTheDatabaseCannotTakeIsKept_AndWrittenAtTheNextSignIn()
+        {
+            TestAccountSet.Create();
+            SystemTool.WriteRegistry(Microsoft.Win32.Registry.LocalMachine, @"SOFTWARE\CalvoVel\Public", "CachedLog", "");
+            new DataBase().ExecuteSql("ALTER TABLE 系统事件 RENAME TO 系统事件_停用");
+            State.AddLog("信息", "断线时的记录");
+            new DataBase().ExecuteSql("ALTER TABLE 系统事件_停用 RENAME TO 系统事件");
+            Assert.Empty(Query("SELECT * FROM 系统事件").Rows);
+
+            Assert.True(State.Login(TestAccountSet.Server, TestAccountSet.Catalog, "ADMIN", ""));
+            Assert.Single(Query("SELECT * FROM 系统事件 WHERE 描述='(缓冲日志)断线时的记录'").Rows);
+        }
+
+        [Fact]
         public void LoginWithAWrongPasswordOrAnUnknownUserFailsAndSignsNoOneIn()
         {
             TestAccountSet.Create();

@@ -103,12 +103,21 @@ namespace Pub.WinForm
             v_DB.ExecuteSql("INSERT INTO 在线用户 (登录名, 计算机名, 网络标识, 登录时间, 最后活动时间) VALUES (@p0, @p1, @p2, @p3, @p3)",
                 v_Info.登录名, Environment.MachineName, Pub.SysMessage.MessageManager.fn本机网络标识(), DateTime.Now);
             AddLog("信息", v_Info.登录名 + "从 " + SystemInformation.ComputerName + " 计算机登录 " + AppInfo.ApplicationName);
+            // 补写数据库不可用时缓存的日志
+            try
+            {
+                Pub.EX6.Win.Forms.frmMainForm.ProcessCacheLog();
+            }
+            catch (Exception ex)
+            {
+                ExceptionPolicy.WriteErrorToLog(ex, "缓冲日志");
+            }
             return true;
         }
         #endregion
 
         /// <summary>
-        /// 写一条系统事件(类别, 内容), 记下当前登录名和计算机名; 数据库不可用时写入程序日志
+        /// 写一条系统事件(类别, 内容), 记下当前登录名和计算机名; 数据库不可用时写入程序日志并缓存, 下次登录成功时补写
         /// </summary>
         public static void AddLog(string category, string text)
         {
@@ -121,9 +130,10 @@ namespace Pub.WinForm
             }
             catch (Exception ex)
             {
-                // 数据库不可用时记入程序日志
+                // 数据库不可用时记入程序日志并缓存
                 ExceptionPolicy.WriteErrorToLog(ex, "日志");
                 AppLog.WriteLog(category, text);
+                Pub.EX6.Win.Forms.frmMainForm.AddCacheLog(category, text);
             }
         }
     }
