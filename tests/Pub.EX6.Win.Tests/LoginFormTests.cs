@@ -73,6 +73,7 @@ namespace Pub.EX6.Win.Tests
             }
             finally
             {
+                AppConfig.ConsoleLoginIP = AppConfig.ConsoleLoginAccountName = "";
                 if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
             }
         }

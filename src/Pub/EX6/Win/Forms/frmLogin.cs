@@ -107,6 +107,9 @@ namespace Pub.EX6.Win.Forms
             string v_File = Application.StartupPath + "\\UserConfig.INI";
             AppConfig.IniWriteValue(v_File, "Login", "LastLoginServer", txt服务器.Text.Trim());
             AppConfig.IniWriteValue(v_File, "Login", "LastLoginAccountName", txt账套.Text.Trim());
+            // 与-LOGIN一样记下当前服务器和账套(导航窗口标题和OPEN_MENU的比较用); 不记登录名, 重新登录时仍显示本窗口
+            AppConfig.ConsoleLoginIP = txt服务器.Text.Trim();
+            AppConfig.ConsoleLoginAccountName = txt账套.Text.Trim();
             logined = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
