@@ -94,12 +94,12 @@ namespace Pub.EX6.Win.Forms
 
         private void bi我的消息_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MessageManager.ShowCachedMessage();
+            picMessage_Warning_ItemClick(sender, e);
         }
 
         private void bi状态_即时消息_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MessageManager.ShowCachedMessage();
+            picMessage_Warning_ItemClick(sender, e);
         }
 
         private void bi安装Excel插件_ItemClick(object sender, ItemClickEventArgs e)
