@@ -260,6 +260,9 @@ namespace Pub.EX6.Win.Tests
             Db.ExecuteSql("INSERT INTO 系统公告 (ID, 标题, 内容, 发布时间) VALUES (@p0, '停机通知', '今晚停机', @p1)", Guid.NewGuid(), DateTime.Now);
             AddSalesMenu();
             AddFavourite("F1", "我的销售单", "菜单项", "XS01", null, null, true);
+            // a disabled auto-run favourite does not run
+            AddFavourite("F2", "停用的销售单", "菜单项", "XS01", null, null, true);
+            Db.ExecuteSql("UPDATE User收藏夹 SET 禁用=1 WHERE 编码='F2'");
             Db.ExecuteSql("CREATE TABLE Sys系统自动运行配置 (ID uniqueidentifier NOT NULL PRIMARY KEY, 登录名 nvarchar(50), 角色名 nvarchar(50), 菜单ID int, 菜单编码 nvarchar(50), 菜单名称 nvarchar(200))");
             Db.ExecuteSql("INSERT INTO Sys系统自动运行配置 (ID, 角色名, 菜单编码) VALUES (@p0, 'ADMIN', '0102')", Guid.NewGuid());
             AppConfig.VirtualAPP = "DEMO";

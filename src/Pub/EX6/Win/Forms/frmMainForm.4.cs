@@ -826,8 +826,8 @@ END
                 var row收藏夹项目 = __ds收藏夹.User收藏夹.Rows[i];
                 try
                 {
-                    //不自动运行时跳过
-                    if (!ConvertEx.ToBoolean(row收藏夹项目["是否自动运行"]))
+                    //不自动运行或禁用时跳过
+                    if (!ConvertEx.ToBoolean(row收藏夹项目["是否自动运行"]) || ConvertEx.ToBoolean(row收藏夹项目["禁用"]))
                     {
                         continue;
                     }
