@@ -291,6 +291,25 @@ namespace Pub.EX6.Win.Tests
         }
 
         [Fact]
+        public void StartPage_ShowsTheBackgroundStoredAsBackgroundJpg()
+        {
+            using (MemoryStream jpg = new MemoryStream())
+            {
+                new Bitmap(4, 4).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                Db.ExecuteSql("INSERT INTO 背景图片 (ID, 图片名称, 修改时间, MD5, 图片) VALUES (@p0, 'Background.jpg', @p1, 'bg', @p2)", Guid.NewGuid(), DateTime.Now, jpg.ToArray());
+            }
+            try
+            {
+                Open("ADMIN", "");
+                Assert.NotNull(Tabs.TabPages[0].Controls.OfType<frm起始页>().Single().pic背景.Image);
+            }
+            finally
+            {
+                File.Delete(Application.StartupPath + "/Background.jpg");
+            }
+        }
+
+        [Fact]
         public void MenuTree_ShowsOnlyPermittedItems_ALeafOpensItsModuleInATabWithTheRowsRights()
         {
             AddSalesMenu();

@@ -9,7 +9,7 @@ namespace Pub.WinForm.StartUp
 {
     /// <summary>
     /// 背景设置(管理员): 背景图片表中的图片(背景、LOGO、顶部图片、启动图片、图标)的新增、替换和删除.
-    /// 主窗口按图片名称和MD5取用: 背景按背景图片文件名, LOGO按"LOGO…"(备注为"左,上,高,宽"), 顶部按"顶部图片…"/"TOP_BAR…", 启动按"加载图片…"/"启动图片…"
+    /// 主窗口按图片名称和MD5取用: 背景按背景图片文件名(普通程序为Background.jpg), LOGO按"LOGO…"(备注为"左,上,高,宽"), 顶部按"顶部图片…"/"TOP_BAR…", 启动按"加载图片…"/"启动图片…"
     /// </summary>
     public class BackGround_Browser : Form
     {
