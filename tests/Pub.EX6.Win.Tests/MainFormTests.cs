@@ -310,6 +310,16 @@ namespace Pub.EX6.Win.Tests
         }
 
         [Fact]
+        public void MyJobs_AJobWhoseModuleIsNotFound_ShowsTheWarning()
+        {
+            Db.ExecuteSql("INSERT INTO 待办事项 (ID, 登录名, 标题, 模块编码, 发送时间) VALUES (@p0, 'ADMIN', '审批销售单', 'XS09', @p1)", Guid.NewGuid(), DateTime.Now);
+            Open("ADMIN", "");
+            Form jobs = Application.OpenForms.OfType<frmDataCenter>().Single();
+            ((Button)jobs.Controls.Find("btn打开", true)[0]).PerformClick();
+            Assert.Equal(new[] { "警告" }, Closer.Captions);
+        }
+
+        [Fact]
         public void MenuTree_ShowsOnlyPermittedItems_ALeafOpensItsModuleInATabWithTheRowsRights()
         {
             AddSalesMenu();
