@@ -260,6 +260,9 @@ namespace Pub.EX6.Win.Tests
             Db.ExecuteSql("INSERT INTO 系统公告 (ID, 标题, 内容, 发布时间) VALUES (@p0, '停机通知', '今晚停机', @p1)", Guid.NewGuid(), DateTime.Now);
             AddSalesMenu();
             AddFavourite("F1", "我的销售单", "菜单项", "XS01", null, null, true);
+            // a disabled auto-run favourite does not run
+            AddFavourite("F2", "停用的销售单", "菜单项", "XS01", null, null, true);
+            Db.ExecuteSql("UPDATE User收藏夹 SET 禁用=1 WHERE 编码='F2'");
             Db.ExecuteSql("CREATE TABLE Sys系统自动运行配置 (ID uniqueidentifier NOT NULL PRIMARY KEY, 登录名 nvarchar(50), 角色名 nvarchar(50), 菜单ID int, 菜单编码 nvarchar(50), 菜单名称 nvarchar(200))");
             Db.ExecuteSql("INSERT INTO Sys系统自动运行配置 (ID, 角色名, 菜单编码) VALUES (@p0, 'ADMIN', '0102')", Guid.NewGuid());
             AppConfig.VirtualAPP = "DEMO";
@@ -285,6 +288,35 @@ namespace Pub.EX6.Win.Tests
             {
                 File.Delete(Application.StartupPath + "/Logo/" + md5 + ".dat");
             }
+        }
+
+        [Fact]
+        public void StartPage_ShowsTheBackgroundStoredAsBackgroundJpg()
+        {
+            using (MemoryStream jpg = new MemoryStream())
+            {
+                new Bitmap(4, 4).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                Db.ExecuteSql("INSERT INTO 背景图片 (ID, 图片名称, 修改时间, MD5, 图片) VALUES (@p0, 'Background.jpg', @p1, 'bg', @p2)", Guid.NewGuid(), DateTime.Now, jpg.ToArray());
+            }
+            try
+            {
+                Open("ADMIN", "");
+                Assert.NotNull(Tabs.TabPages[0].Controls.OfType<frm起始页>().Single().pic背景.Image);
+            }
+            finally
+            {
+                File.Delete(Application.StartupPath + "/Background.jpg");
+            }
+        }
+
+        [Fact]
+        public void MyJobs_AJobWhoseModuleIsNotFound_ShowsTheWarning()
+        {
+            Db.ExecuteSql("INSERT INTO 待办事项 (ID, 登录名, 标题, 模块编码, 发送时间) VALUES (@p0, 'ADMIN', '审批销售单', 'XS09', @p1)", Guid.NewGuid(), DateTime.Now);
+            Open("ADMIN", "");
+            Form jobs = Application.OpenForms.OfType<frmDataCenter>().Single();
+            ((Button)jobs.Controls.Find("btn打开", true)[0]).PerformClick();
+            Assert.Equal(new[] { "警告" }, Closer.Captions);
         }
 
         [Fact]
