@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Pub
 {
     /// <summary>
-    /// 窗口辅助类: 暂停/恢复窗口的布局和重绘
+    /// 窗口辅助类: 暂停/恢复窗口的重绘
     /// </summary>
     public class ExWindowHelper
     {
@@ -16,35 +16,20 @@ namespace Pub
         }
 
         /// <summary>
-        /// 暂停窗口的布局
+        /// 暂停窗口的重绘. 布局不暂停, 其间的计算看到控件的实际大小; Mono 没有暂停重绘的办法, 所以这里什么也不做
         /// </summary>
         public void BeginUpdate(bool suspendChildren)
         {
-            Control c = Control.FromHandle(__Handle);
-            if (c == null)
-                return;
-            c.SuspendLayout();
-            if (suspendChildren)
-            {
-                foreach (Control child in c.Controls)
-                    child.SuspendLayout();
-            }
         }
 
         /// <summary>
-        /// 恢复窗口的布局并重绘
+        /// 恢复窗口的重绘, 重绘窗口和它的子控件
         /// </summary>
         public void EndUpdate(bool resumeChildren)
         {
             Control c = Control.FromHandle(__Handle);
             if (c == null)
                 return;
-            if (resumeChildren)
-            {
-                foreach (Control child in c.Controls)
-                    child.ResumeLayout(true);
-            }
-            c.ResumeLayout(true);
             c.Invalidate(true);
         }
 

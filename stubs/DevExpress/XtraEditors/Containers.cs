@@ -158,16 +158,18 @@ namespace DevExpress.XtraEditors
                 }
                 else
                 {
+                    // Panel2 is placed before Panel1, so the handlers Panel1's resize runs already
+                    // see Panel2's child at its real size.
                     Rectangle splitter = SplitterBounds;
                     if (horizontal)
                     {
-                        panel1.Bounds = new Rectangle(0, 0, splitter.Left, all.Height);
                         panel2.Bounds = new Rectangle(splitter.Right, 0, Math.Max(0, all.Width - splitter.Right), all.Height);
+                        panel1.Bounds = new Rectangle(0, 0, splitter.Left, all.Height);
                     }
                     else
                     {
-                        panel1.Bounds = new Rectangle(0, 0, all.Width, splitter.Top);
                         panel2.Bounds = new Rectangle(0, splitter.Bottom, all.Width, Math.Max(0, all.Height - splitter.Bottom));
+                        panel1.Bounds = new Rectangle(0, 0, all.Width, splitter.Top);
                     }
                     panel2.Visible = true;
                 }
