@@ -402,6 +402,7 @@ namespace Pub.EX6.Win.Forms
                         v_Form.TopLevel = true;
                         v_Form.Hide();
                         v_Form.FormBorderStyle = FormBorderStyle.Sizable;
+                        v_Form.ShowInTaskbar = false; // a change here makes Mono recreate the handle as a top-level window
                         v_Form.ShowInTaskbar = true;
                         v_Form.Show();
                     }
