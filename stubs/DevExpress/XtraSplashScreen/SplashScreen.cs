@@ -41,7 +41,9 @@ namespace DevExpress.XtraSplashScreen
             splashForm.ShowInTaskbar = false;
             splashForm.TopMost = true;
             splashForm.Show(parentForm);
-            splashForm.Refresh();
+            // Pending events are processed so the window is exposed and painted before the busy
+            // caller goes on.
+            Application.DoEvents();
         }
 
         /// <summary>
