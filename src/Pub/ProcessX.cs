@@ -33,11 +33,13 @@ namespace Pub
         /// </summary>
         public static void RunProcess(string file, string arguments, bool wait)
         {
-            if (file.IndexOf("://") < 0 && !File.Exists(file))
-                return;
-            // 程序路径中的"\"按本机的分隔符启动
             if (file.IndexOf("://") < 0)
+            {
+                if (!File.Exists(file))
+                    return;
+                // 程序路径中的"\"按本机的分隔符启动
                 file = file.Replace('\\', Path.DirectorySeparatorChar);
+            }
             ProcessStartInfo psi = new ProcessStartInfo(file, arguments);
             psi.UseShellExecute = true;
             if (file.IndexOf("://") >= 0 && Environment.OSVersion.Platform == PlatformID.Unix)

@@ -116,6 +116,7 @@ namespace Pub.WinForm
         /// </summary>
         public static string IniReadValue(string file, string section, string key, string defaultValue)
         {
+            file = fnFileName(file);
             string[] v_Lines = fnReadLines(file);
             int v_Index = fnFindKey(v_Lines, section, key);
             if (v_Index < 0)
@@ -193,7 +194,6 @@ namespace Pub.WinForm
 
         private static string[] fnReadLines(string file)
         {
-            file = fnFileName(file);
             if (!File.Exists(file))
             {
                 return new string[0];
