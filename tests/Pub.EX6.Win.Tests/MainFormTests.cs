@@ -26,10 +26,17 @@ namespace Pub.EX6.Win.Tests
     public class frm主窗口模块 : DataForm
     {
         public static readonly List<frm主窗口模块> Made = new List<frm主窗口模块>();
+        public static bool RefuseClose;
 
         public frm主窗口模块()
         {
             Made.Add(this);
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = RefuseClose;
+            base.OnFormClosing(e);
         }
     }
 
@@ -52,10 +59,12 @@ namespace Pub.EX6.Win.Tests
             File.Delete(Ini);
             TestAccountSet.Create();
             frm主窗口模块.Made.Clear();
+            frm主窗口模块.RefuseClose = false;
         }
 
         public void Dispose()
         {
+            frm主窗口模块.RefuseClose = false;
             if (Main != null && !Main.IsDisposed)
             {
                 State.p_IsNavigationClient = false;
@@ -72,7 +81,7 @@ namespace Pub.EX6.Win.Tests
                 f.Dispose();
             }
             AppConfig.ConsoleLoginIP = AppConfig.ConsoleLoginAccountName = AppConfig.ConsoleLoginName = AppConfig.ConsolePassword = "";
-            AppConfig.VirtualAPP = AppConfig.VirtualAPP_TITLE = AppConfig.VirtualAPP_BACKGROUND = "";
+            AppConfig.VirtualAPP = AppConfig.VirtualAPP_TITLE = AppConfig.VirtualAPP_BACKGROUND = AppConfig.VirtualAPP_NO_MODULES = "";
             if (__SavedIni == null) File.Delete(Ini); else File.WriteAllText(Ini, __SavedIni);
         }
 
@@ -259,6 +268,8 @@ namespace Pub.EX6.Win.Tests
             Db.ExecuteSql("INSERT INTO VirtualAPP (名称, 标题) VALUES ('DEMO', '演示版')");
             Db.ExecuteSql("INSERT INTO 系统公告 (ID, 标题, 内容, 发布时间) VALUES (@p0, '停机通知', '今晚停机', @p1)", Guid.NewGuid(), DateTime.Now);
             AddSalesMenu();
+            AddMenu(4, "02", "销售报表", "", null);
+            AddMenu(5, "0201", "日报", "02", "BB01");
             AddFavourite("F1", "我的销售单", "菜单项", "XS01", null, null, true);
             // a disabled auto-run favourite does not run
             AddFavourite("F2", "停用的销售单", "菜单项", "XS01", null, null, true);
@@ -266,6 +277,8 @@ namespace Pub.EX6.Win.Tests
             Db.ExecuteSql("CREATE TABLE Sys系统自动运行配置 (ID uniqueidentifier NOT NULL PRIMARY KEY, 登录名 nvarchar(50), 角色名 nvarchar(50), 菜单ID int, 菜单编码 nvarchar(50), 菜单名称 nvarchar(200))");
             Db.ExecuteSql("INSERT INTO Sys系统自动运行配置 (ID, 角色名, 菜单编码) VALUES (@p0, 'ADMIN', '0102')", Guid.NewGuid());
             AppConfig.VirtualAPP = "DEMO";
+            // as read from DEMO.INI: only the module named 销售报表 is left out, not 销售 whose name begins it
+            AppConfig.VirtualAPP_NO_MODULES = "销售报表";
             try
             {
                 Open("ADMIN", "");
@@ -277,6 +290,7 @@ namespace Pub.EX6.Win.Tests
                 Assert.NotNull(logo.Image);
                 Assert.Equal(new Rectangle(5, 6, 40, 30), logo.Bounds);
                 Assert.Equal("演示版", Main.Text);
+                Assert.Equal("销售(销售单,销售退货)", Outline(((TreeView)Field<TreeList>("tree菜单").Controls[0]).Nodes));
                 Assert.Equal(DateTime.Now.ToString("yyyy年MM月dd日"), Field<BarStaticItem>("lab时间").Caption.Substring(0, 11));
                 Assert.True(Field<Timer>("timer定时检查").Enabled);
                 Timer online = Field<Timer>("timer登记在线用户");
@@ -562,13 +576,22 @@ namespace Pub.EX6.Win.Tests
         [Fact]
         public void Exit_TakesTheUserOffTheOnlineList()
         {
+            AddSalesMenu();
             Open("ADMIN", "");
             Assert.Single(Query("SELECT * FROM 在线用户 WHERE 登录名='ADMIN'").Rows);
+            // a module window that refuses to close keeps the main window open
+            OpenModule("XS01");
+            frm主窗口模块.RefuseClose = true;
+            Main.Close();
+            Pump(() => Closer.Captions.Count > 0);
+            Assert.True(Main.Visible);
+            Assert.Single(Query("SELECT * FROM 在线用户 WHERE 登录名='ADMIN'").Rows);
+            frm主窗口模块.RefuseClose = false;
             Main.Close();
             Pump(() => !Main.Visible);
             Assert.Empty(Query("SELECT * FROM 在线用户 WHERE 登录名='ADMIN'").Rows);
             Assert.Single(Query("SELECT * FROM 系统事件 WHERE 描述 LIKE '%计算机退出%'").Rows);
-            Assert.Empty(Closer.Captions);
+            Assert.Equal(new[] { "询问", "询问" }, Closer.Captions);
         }
 }
 }

@@ -43,12 +43,18 @@ namespace Pub.EX6.Win.Tests
                 AppConfig.ConsolePassword = "";
                 Main("-LOGIN", "nobody");
                 Assert.Equal(new[] { "nobody", "" }, new[] { AppConfig.ConsoleLoginName, AppConfig.ConsolePassword });
+
+                // the navigation client started from a menu item: its password comes through the environment
+                Environment.SetEnvironmentVariable("EX6_LOGIN_PASSWORD", "secret");
+                Main("-NAV_CLIENT", "27155", "-LOGIN", "nobody", "", "(local)", "EX6");
+                Assert.Equal("secret", AppConfig.ConsolePassword);
             }
             finally
             {
                 AppConfig.ConsoleLoginName = AppConfig.ConsolePassword = AppConfig.ConsoleLoginIP = AppConfig.ConsoleLoginAccountName = "";
                 AppConfig.VirtualAPP = AppConfig.p_NAV_CLIENT_MenuID = "";
                 State.p_IsNavigationClient = false;
+                Environment.SetEnvironmentVariable("EX6_LOGIN_PASSWORD", null);
                 Environment.CurrentDirectory = directory;
                 if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
             }

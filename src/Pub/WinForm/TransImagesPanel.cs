@@ -345,6 +345,7 @@ namespace Pub.WinForm
                             }
                             break;
                     }
+                    _imageAttributes.Dispose();
                 }
             }
             #endregion
@@ -656,6 +657,7 @@ namespace Pub.WinForm
                         }
                         #endregion
                     }
+                    _imageAttributes.Dispose();
                 }
 
                 // The caption is drawn for every item with a caption, even one with no Image, over

@@ -77,16 +77,8 @@ namespace Pub.WinForm
                 return;
             }
             string v_模块编码 = Convert.ToString(v_Row["模块编码"]);
-            object v_Opened = false;
-            try
-            {
-                v_Opened = ReflectionX.InvokeMethod(Pub.WinForm.StartUp.MainForm._MainForm, "fn执行状态模块",
-                    new object[] { v_模块编码, Convert.ToString(v_Row["审批状态ID"]) });
-            }
-            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is InvalidExpressionException)
-            {
-                // 模块编码找不到时按菜单ID再找, 不是数字的编码使筛选出错: 同样是没有找到模块
-            }
+            object v_Opened = ReflectionX.InvokeMethod(Pub.WinForm.StartUp.MainForm._MainForm, "fn执行状态模块",
+                new object[] { v_模块编码, Convert.ToString(v_Row["审批状态ID"]) });
             if (!(v_Opened is bool) || !(bool)v_Opened)
             {
                 Msg.Warning("没有找到模块[" + v_模块编码 + "], 或没有使用它的权限！");

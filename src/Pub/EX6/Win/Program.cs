@@ -67,6 +67,9 @@ namespace Pub.EX6.Win
                 }
             }
             #endregion
+            // 导航客户端的密码经环境变量传来, 不在命令行上
+            if (AppConfig.ConsolePassword == "")
+                AppConfig.ConsolePassword = Environment.GetEnvironmentVariable("EX6_LOGIN_PASSWORD") ?? "";
                 // The main workspace opens only when sign-in succeeds; otherwise Main returns and
                 // the process ends.
                 if (State.Login())
@@ -161,9 +164,11 @@ namespace Pub.EX6.Win
         public static bool RunLogin()
         {
             fn初始化设置();
-            Forms.frmLogin flogin = new Forms.frmLogin();            
-            flogin.ShowDialog();
-            return flogin.logined;
+            using (Forms.frmLogin flogin = new Forms.frmLogin())
+            {
+                flogin.ShowDialog();
+                return flogin.logined;
+            }
         }
 
         /// <summary>

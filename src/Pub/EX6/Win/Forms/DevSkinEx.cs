@@ -123,8 +123,8 @@ namespace Pub.EX6.Win.Forms
       #region 重置颜色
 
       /// <summary>
-      /// Reapplies the colour to the recorded handles in list order. It stops at the first handle
-      /// that no longer maps to a control.
+      /// Reapplies the colour to the recorded handles in list order, skipping handles that no
+      /// longer map to a control.
       /// </summary>
       public static void 重置颜色()
       {
@@ -138,7 +138,7 @@ namespace Pub.EX6.Win.Forms
               }
               else
               {
-                  return;
+                  continue;
               }
           }
       }

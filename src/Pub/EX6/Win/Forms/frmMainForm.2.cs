@@ -778,7 +778,7 @@ or 图片名称 like '启动图片%'
             DataRow[] rows = dt.Select("模块编码='" + 模块编码.Replace("'", "''") + "'");
             if (rows.Length <= 0)
             {
-                rows = dt.Select("菜单ID=" + 模块编码.Replace("M:", ""));
+                rows = dt.Select("菜单ID='" + 模块编码.Replace("M:", "").Replace("'", "''") + "'");
             }
             if (rows.Length <= 0) return false;
             DataRow r = rows[0];
@@ -928,6 +928,7 @@ or 图片名称 like '启动图片%'
                             {
                                 if (!fn关闭全部子窗口())
                                 {
+                                    e.Cancel = true;
                                     return;
                                 }
                             }

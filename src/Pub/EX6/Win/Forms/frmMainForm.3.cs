@@ -189,21 +189,21 @@ namespace Pub.EX6.Win.Forms
                         bool 是否角色匹配 = false;
                         if (dr["应用用户"].ToString() != "")
                         {
-                            // A leading ";" is added and commas become ";" so that every entry
-                            // starts with ";". Example: "张三,李四" becomes ";张三;李四", and login 李四
-                            // matches because ";李四" occurs in it.
-                            string 用户列表 = ";" + dr["应用用户"].ToString().Replace(",", ";");
-                            if (用户列表.IndexOf(";" + State.CurrentUser.登录名) >= 0)
+                            // ";" is added around the list and commas become ";" so that every entry
+                            // stands between ";". Example: "张三,李四" becomes ";张三;李四;", and login 李四
+                            // matches because ";李四;" occurs in it, while 李 does not.
+                            string 用户列表 = ";" + dr["应用用户"].ToString().Replace(",", ";") + ";";
+                            if (用户列表.IndexOf(";" + State.CurrentUser.登录名 + ";") >= 0)
                             {
                                 是否用户匹配 = true;
                             }
                         }
                         if (dr["应用角色"].ToString() != "")
                         {
-                            string 角色列表 = ";" + dr["应用角色"].ToString().Replace(",", ";");
+                            string 角色列表 = ";" + dr["应用角色"].ToString().Replace(",", ";") + ";";
                             for (int j = 0; j < State.CurrentUser.角色列表.Length; j++)
                             {
-                                if (角色列表.IndexOf(";" + State.CurrentUser.角色列表[j]) >= 0)
+                                if (角色列表.IndexOf(";" + State.CurrentUser.角色列表[j] + ";") >= 0)
                                 {
                                     是否角色匹配 = true;
                                     break;
@@ -518,12 +518,12 @@ namespace Pub.EX6.Win.Forms
                 fn升级_自动更新系统();
 
                 DateTime 系统时间 = DateTime.Now;
-                lab时间.Caption = 系统时间.ToString("yyyy年MM月dd日 HH时mm分");
+                lab时间.Caption = 系统时间.ToString(this._timeFormat);
 
                 // Alternates the width of the warning icon on each tick while it is shown.
                 if (this.picMessage_Warning.Visibility == BarItemVisibility.Always)
                 {
-                    if (picMessage_Warning.Height == 20)
+                    if (picMessage_Warning.Width == 20)
                     {
                         picMessage_Warning.Width = 17;
                     }

@@ -689,13 +689,13 @@ END
                     if (AppConfig.VirtualAPP_MODULES != "")
                     {
 
-                        // Adding a leading ";" and turning commas into ";" lets each top-level
-                        // name be tested as ";name". "财务,库存" becomes ";财务;库存". Because the test is
-                        // a prefix match, a name that starts a listed name also counts as listed.
-                        string v_MODULES = ";" + AppConfig.VirtualAPP_MODULES.Replace(",", ";");
+                        // Adding ";" around the list and turning commas into ";" lets each top-level
+                        // name be tested as ";name;". "财务,库存" becomes ";财务;库存;", so only whole
+                        // names count as listed.
+                        string v_MODULES = ";" + AppConfig.VirtualAPP_MODULES.Replace(",", ";") + ";";
                         foreach (DataRow v_row in ds权限菜单.MenuItem.Select("级别=1 or isnull(上级,'')=''", ""))
                         {
-                            if (v_MODULES.IndexOf(";" + v_row["菜单名称"].ToString()) < 0)
+                            if (v_MODULES.IndexOf(";" + v_row["菜单名称"].ToString() + ";") < 0)
                             {
                                 // A subtree is identified by code prefix: every row whose 菜单编码
                                 // starts with the top-level code is deleted. Deleted rows drop out
@@ -712,10 +712,10 @@ END
                     // ends up removed.
                     if (AppConfig.VirtualAPP_NO_MODULES !="")
                     {
-                        string v_MODULES = ";" + AppConfig.VirtualAPP_NO_MODULES.Replace(",", ";");
+                        string v_MODULES = ";" + AppConfig.VirtualAPP_NO_MODULES.Replace(",", ";") + ";";
                         foreach (DataRow v_row in ds权限菜单.MenuItem.Select("级别=1 or isnull(上级,'')=''", ""))
                         {
-                            if (v_MODULES.IndexOf(";" + v_row["菜单名称"].ToString()) >= 0)
+                            if (v_MODULES.IndexOf(";" + v_row["菜单名称"].ToString() + ";") >= 0)
                             {
                                 foreach (DataRow v_subrow in ds权限菜单.MenuItem.Select("菜单编码 like '" + v_row["菜单编码"].ToString() + "%' ", ""))
                                 {
@@ -833,9 +833,9 @@ END
                     }
                     fn启动收藏夹项目(row收藏夹项目);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    ExceptionPolicy.ShowMessage("收藏夹自动运行", ex);
                 }
             }
         }

@@ -113,7 +113,11 @@ namespace Pub.EX6.Win.Forms
                     Pwd = State.CurrentUser.密码;
                 }
 
-                ProcessX.RunProcess(Application.ExecutablePath, new string[] { "-NAV_CLIENT", Params[2], "-LOGIN", User, Pwd, Params[0], Params[1] }, false);
+                // The password reaches the child through its environment, not its command line,
+                // which other local processes can read.
+                Environment.SetEnvironmentVariable("EX6_LOGIN_PASSWORD", Pwd);
+                ProcessX.RunProcess(Application.ExecutablePath, new string[] { "-NAV_CLIENT", Params[2], "-LOGIN", User, "", Params[0], Params[1] }, false);
+                Environment.SetEnvironmentVariable("EX6_LOGIN_PASSWORD", null);
 
                 return;
             }
@@ -171,6 +175,8 @@ namespace Pub.EX6.Win.Forms
                         m_frm.Icon = this.Icon.Clone() as Icon;
                         m_frm.Text = strModuleName;
                         m_frm.ShowDialog();
+                        m_frm.Icon.Dispose();
+                        m_frm.Dispose();
                     }
                     else {
                         if (m_frm != null) {
@@ -420,11 +426,12 @@ namespace Pub.EX6.Win.Forms
 
                         try {
                             __frm.Show();
-                        } catch { }
+                        } catch { if (!__frm.IsDisposed) throw; }
 
                         // Show can run the module's load code. If that code closes the form,
                         // __frm_FormClosed has already disposed the form and removed the page, and
-                        // returning null keeps those disposed objects from being touched.
+                        // returning null keeps those disposed objects from being touched. Any other
+                        // failure goes on to the caller, which closes the form and reports it.
                         // EndUpdate still runs in finally.
                         if (newpage.IsDisposed || __frm.IsDisposed) {
                             return null;
@@ -459,7 +466,7 @@ namespace Pub.EX6.Win.Forms
 
                         try {
                             __frm.Show();
-                        } catch { }
+                        } catch { if (!__frm.IsDisposed) throw; }
 
                         if (newpage.IsDisposed || __frm.IsDisposed) {
                             return null;
@@ -503,7 +510,7 @@ namespace Pub.EX6.Win.Forms
 
                         try {
                             __frm.Show();
-                        } catch { }
+                        } catch { if (!__frm.IsDisposed) throw; }
                         if (newpage.IsDisposed || __frm.IsDisposed) {
                             return null;
                         }

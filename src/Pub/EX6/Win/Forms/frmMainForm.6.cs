@@ -1029,8 +1029,8 @@ namespace Pub.EX6.Win.Forms
                     Msg.Warning("只有管理员才能备份数据库！请与管理员联系！");
                     return;
                 }
-                BackUpDataBase v_FM = new BackUpDataBase();
-                v_FM.ShowDialog();
+                using (BackUpDataBase v_FM = new BackUpDataBase())
+                    v_FM.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -1071,8 +1071,8 @@ namespace Pub.EX6.Win.Forms
                 Msg.Warning("只有管理员才能使用此工具！");
                 return;
             }
-            WinForm.StartUp.DBTools_ReIndex i = new DBTools_ReIndex();
-            i.ShowDialog(this);
+            using (WinForm.StartUp.DBTools_ReIndex i = new DBTools_ReIndex())
+                i.ShowDialog(this);
         }
 
         private void bi重建数据库索引_ItemClick(object sender, ItemClickEventArgs e)
@@ -1087,8 +1087,8 @@ namespace Pub.EX6.Win.Forms
                 Msg.Warning("只有管理员才能使用此工具！");
                 return;
             }
-            WinForm.StartUp.DBTools_Fix i = new DBTools_Fix();
-            i.ShowDialog(this);
+            using (WinForm.StartUp.DBTools_Fix i = new DBTools_Fix())
+                i.ShowDialog(this);
         }
         private void bi数据库修复工具_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -1125,7 +1125,6 @@ namespace Pub.EX6.Win.Forms
             // bi皮肤
             // 
             this.bi皮肤.ItemLinks.Add(this.skinGalleryBarItem);
-            this.bi皮肤.ItemLinks.Add(this.skinGalleryBarItem);
             this.bi皮肤.Name = "bi皮肤";
             this.bi皮肤.Text = "Skins";
             // 

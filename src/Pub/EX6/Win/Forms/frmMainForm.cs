@@ -390,7 +390,7 @@ namespace Pub.EX6.Win.Forms
                 // rather than retried.
                 __NAV_CommandList.RemoveAt(0);
                 // Expected forms are "OPEN_MENU||ip||account set||user||password||menu ID" and
-                // "EXIT". Too few fields cause an index error, which the catch below swallows.
+                // "EXIT". Too few fields cause an index error, which the catch below shows.
                 string[] v_Args = v_Command.Split(new string[] { "||" }, StringSplitOptions.None);
                 // Command names match case-insensitively. Unknown names are ignored.
                 switch (v_Args[0].ToUpper())
@@ -430,8 +430,9 @@ namespace Pub.EX6.Win.Forms
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExceptionPolicy.ShowMessage("导航客户端", ex);
             }
             finally
             {
@@ -768,8 +769,8 @@ namespace Pub.EX6.Win.Forms
             bool result = true;
             try
             {
-                RegistryKey registryKey = 根节点.CreateSubKey(路径);
-                registryKey.SetValue(子键名, 键值);
+                using (RegistryKey registryKey = 根节点.CreateSubKey(路径))
+                    registryKey.SetValue(子键名, 键值);
             }
             catch
             {
