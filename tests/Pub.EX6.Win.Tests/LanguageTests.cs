@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Localization;
@@ -29,6 +30,10 @@ namespace Pub.EX6.Win.Tests
             Assert.Equal("22", PivotGridLocalizer.Active.GetLocalizedString((PivotGridStringId)22));
             Assert.Equal("取消", PreviewLocalizer.Active.GetLocalizedString(PreviewStringId.MsgCancel));
             Assert.Equal("9999", PreviewLocalizer.Active.GetLocalizedString((PreviewStringId)9999));
+            // the preview's view menu, zoom buttons and predefined watermark each carry their own caption
+            Assert.Equal(new[] { "页面颜色", "水印...", "缩小", "放大", "缩小", "放大", "过期" }, new[] {
+                PreviewStringId.Menu_View_PageColor, PreviewStringId.Menu_View_Watermark, PreviewStringId.Menu_View_ZoomOut, PreviewStringId.Menu_View_ZoomIn,
+                PreviewStringId.BI_ZoomOut, PreviewStringId.BI_ZoomIn, PreviewStringId.SS_Expired }.Select(PreviewLocalizer.Active.GetLocalizedString));
             Assert.Equal("字体名不能为空", ReportLocalizer.Active.GetLocalizedString(ReportStringId.Ex_FontNameCouldNotBeNull));
             Assert.Equal("9999", ReportLocalizer.Active.GetLocalizedString((ReportStringId)9999));
             XtraLocalizer<XtraRichEditStringId> richEdit = XtraLocalizer<XtraRichEditStringId>.Active;

@@ -42,7 +42,7 @@ namespace DevExpressHelper.Localizer
                     return "定制";
 
                 case PreviewStringId.Sys_PageSetup:
-                    return "打印";
+                    return "页面设置";
 
                 case PreviewStringId.Sys_QuickPageSetup:
                     return "快速打印";
@@ -274,7 +274,7 @@ namespace DevExpressHelper.Localizer
                     return "完成对整个文档的搜索";
 
                 case PreviewStringId.MsgSearchNoMatches:
-                    return "总共发现：";
+                    return "没有找到匹配项";
 
                 case PreviewStringId.MsgPreviewFindTextReady:
                     return "准备就绪";
@@ -302,10 +302,10 @@ namespace DevExpressHelper.Localizer
                     return "导出的Excel文件太大，因为超过1048576行。";
 
                 case PreviewStringId.Msg_ExceedColumnCountLimit2007:
-                    return "导出的Excel文件太大，因为超过16348行。";
+                    return "导出的Excel文件太大，因为超过16384列。";
 
                 case PreviewStringId.Msg_IncorrectDocumentExtensionQuestion:
-                    return "指定的文件不要有RPNX扩展，是否继续？";
+                    return "指定的文件没有PRNX扩展，是否继续？";
 
                 case PreviewStringId.Msg_IncorrectDocumentFormat:
                     return "指定的文件不包含XML在PRNX格式，加载被停止。";
@@ -477,7 +477,7 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.SS_Expired)
                     {
-                        return "创新";
+                        return "过期";
                     }
                     if (id2 == PreviewStringId.SS_Personal)
                     {
@@ -644,27 +644,27 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.Menu_View_PageColor)
                     {
-                        return "继续";
+                        return "页面颜色";
                     }
                     if (id2 == PreviewStringId.Menu_View_Watermark)
                     {
-                        return "朝向";
+                        return "水印...";
                     }
                     if (id2 == PreviewStringId.Menu_View_Zoom)
                     {
-                        return "颜色...";
+                        return "缩放";
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomOut)
                     {
-                        return "水印...";
+                        return "缩小";
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomIn)
                     {
-                        return "页面宽度";
+                        return "放大";
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomMode)
                     {
-                        return "文本宽度";
+                        return "缩放模式";
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomMode_WholePage)
                     {
@@ -672,20 +672,19 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomMode_PageWidth)
                     {
-                        return "两页";
+                        return "页面宽度";
                     }
                     if (id2 == PreviewStringId.Menu_View_ZoomMode_TextWidth)
                     {
-                        // The square brackets are part of the inserted text and are shown as is.
-                        return "[页#]";
+                        return "文本宽度";
                     }
                     if (id2 == PreviewStringId.Menu_View_DocumentMap)
                     {
-                        return "[页#，共#页]";
+                        return "文档结构图";
                     }
                     if (id2 == PreviewStringId.Menu_View_Parameters)
                     {
-                        return "[已打印数据]";
+                        return "参数";
                     }
                     if (id2 == PreviewStringId.Param_PrintingTime)
                     {
@@ -739,7 +738,7 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.Chb_MergeCells)
                     {
-                        return "转换为jpeg";
+                        return "合并单元格";
                     }
                     if (id2 == PreviewStringId.Lbl_Compression)
                     {
@@ -872,11 +871,11 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.Lbl_SingleFilePageMode)
                     {
-                        return "排成一列";
+                        return "逐页排成一列";
                     }
                     if (id2 == PreviewStringId.Lbl_SingleFileMode)
                     {
-                        return "逐页排成一列";
+                        return "排成一列";
                     }
                     if (id2 == PreviewStringId.Lbl_DifferentFilesMode)
                     {
@@ -928,7 +927,7 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.Lbl_BorderWidth)
                     {
-                        return "导出水印";
+                        return "边框宽度:";
                     }
                     if (id2 == PreviewStringId.Lbl_ValueSeparator)
                     {
@@ -1190,7 +1189,7 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.RG_Tools)
                     {
-                        return "书签";
+                        return "工具";
                     }
                     if (id2 == PreviewStringId.RG_Parameters)
                     {
@@ -1232,11 +1231,11 @@ namespace DevExpressHelper.Localizer
                     }
                     if (id2 == PreviewStringId.BI_ZoomOut)
                     {
-                        return "放大";
+                        return "缩小";
                     }
                     if (id2 == PreviewStringId.BI_ZoomIn)
                     {
-                        return "缩小";
+                        return "放大";
                     }
                     if (id2 == PreviewStringId.BI_ZoomFactor_Caption)
                     {
