@@ -522,7 +522,7 @@ namespace Pub.EX6.Win.Forms
                     try {
                         // The icon thumbnail is optional; if it fails, the page is simply left
                         // without an image.
-                        newpage.Image = DrawingX.GetThumbnailImage(__frm.Icon.ToBitmap(), HTBOTTOMLEFT, HTBOTTOMLEFT, "Transparent");
+                        newpage.Image = DrawingX.GetThumbnailImage(__frm.Icon.ToBitmap(), 16, 16, "Transparent");
                     }
                     catch (Exception) {
                     }
