@@ -28,7 +28,7 @@ namespace Pub.EX6.Win.Forms
         {
             // Single quotes in the parent code are doubled so DataTable.Select parses them as part
             // of the literal. Children come back sorted by 序号.
-            DataRow[] DRs = ((DataTable)__ds收藏夹.User收藏夹).Select("上级='" + (v_DataRow["编码"] + "").Replace("'", "''") + "'", "序号");
+            DataRow[] DRs = __ds收藏夹.User收藏夹.Select("上级='" + (v_DataRow["编码"] + "").Replace("'", "''") + "'", "序号");
             for (int i = 0; i < DRs.Length; i++)
             {
                 DataRow DR = DRs[i];
@@ -300,10 +300,9 @@ namespace Pub.EX6.Win.Forms
             {
                 return;
             }
-            DevExpress.XtraBars.BarItemLink v_BarItemLink = e.Link;
             for (int i = 0; i < __LastMousetab.TabPages.Count; i++)
             {
-                if (v_BarItemLink.Caption == __LastMousetab.TabPages[i].Text)
+                if (e.Link.Caption == __LastMousetab.TabPages[i].Text)
                 {
                     __LastMousetab.SelectedTabPage = __LastMousetab.TabPages[i];
                 }
@@ -698,11 +697,9 @@ namespace Pub.EX6.Win.Forms
             }
             DXAutoRunMangerWarp.Close();
             WinForm.Frm授权策略.fn授权策略_关闭消息窗体();
-            bool TF = false;
-            TF = WinForm.State.Login();
             // When the login does not succeed, the user is marked offline, the exit is logged and
             // the application ends.
-            if (!TF)
+            if (!WinForm.State.Login())
             {
                 using (daMessage v_M = new daMessage())
                 {

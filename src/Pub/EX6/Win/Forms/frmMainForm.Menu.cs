@@ -338,13 +338,11 @@ END
                     return;
                 }
                 DataRow v_row = v_node[2] as DataRow;
-
-                TreeListNode node = v_node;
                 // Menus with the 独立菜单模式 column may launch in independent mode without 对象编码. That
                 // mode uses the 独立菜单* columns and passes 菜单编码 as the module code.
                 if (v_row.Table.Columns.Contains("独立菜单模式"))
                 {
-                    if (node.Nodes.Count > 0 //说明是父菜单，没有执行对象
+                    if (v_node.Nodes.Count > 0 //说明是父菜单，没有执行对象
                         || v_row == null
                         || (v_row["对象编码"].ToString() == "" && !ConvertEx.ToBoolean(v_row["独立菜单模式"])))//没有配置执行对象，
                     {
@@ -356,8 +354,8 @@ END
                         fn根据模块编码打开窗口(v_row, v_row["独立菜单载体"].ToString()
                                        , v_row["菜单编码"].ToString(),
                                        v_row["独立菜单对象编码"].ToString(),
-                                   node.GetDisplayText(0),
-                                    node.GetDisplayText(0),
+                                   v_node.GetDisplayText(0),
+                                    v_node.GetDisplayText(0),
                                    v_row["独立菜单参数"].ToString(),
                                    true//是否菜单模式
                                    , ""
@@ -369,8 +367,8 @@ END
                         fn根据模块编码打开窗口(v_row, v_row["对象载体"].ToString()
                                        , v_row["模块编码"].ToString(),
                                        v_row["对象编码"].ToString(),
-                                   node.GetDisplayText(0),
-                                    node.GetDisplayText(0),
+                                   v_node.GetDisplayText(0),
+                                    v_node.GetDisplayText(0),
                                    v_row["参数"].ToString(),
                                    true//是否菜单模式
                                    , ""
@@ -381,7 +379,7 @@ END
                 else
                 {
                     // Without the independent mode column, a leaf must have 对象编码 to be launched.
-                    if (node.Nodes.Count > 0 //说明是父菜单，没有执行对象
+                    if (v_node.Nodes.Count > 0 //说明是父菜单，没有执行对象
                         || v_row == null
                         || v_row["对象编码"].ToString() == "")//没有配置执行对象，
                     {
@@ -390,8 +388,8 @@ END
                     fn根据模块编码打开窗口(v_row, v_row["对象载体"].ToString()
                                    , v_row["模块编码"].ToString(),
                                    v_row["对象编码"].ToString(),
-                               node.GetDisplayText(0),
-                                node.GetDisplayText(0),
+                               v_node.GetDisplayText(0),
+                                v_node.GetDisplayText(0),
                                v_row["参数"].ToString(),
                                true//是否菜单模式
                                , ""
@@ -914,7 +912,7 @@ END
                     break;
                 case "网址":
                     var v_url = __row收藏夹项目["网址_URL"].ToString();
-                    v_url = fnBuildURL(v_url); ;
+                    v_url = fnBuildURL(v_url);
                     ProcessX.RunProcess(v_url, false);
                     break;
                 case "程序":
@@ -935,7 +933,6 @@ END
 
         public bool fnIsCreated(Form 多文档主窗口, string 模块ID,string 子窗口类名,string 标题,string 流程调用ID)
         {
-            bool v_result = false;
             for (int i = 0; i < tab主容器.TabPages.Count; i++)
             {
                 Form formD = fn查找容器窗口(tab主容器.TabPages[i]);
@@ -995,7 +992,7 @@ END
             }
             // False means no open tab matched. When a tab does match, it has already been selected
             // and activated before true is returned.
-            return v_result;
+            return false;
         }
 
         string fnBuildURL(string v_url)

@@ -43,8 +43,7 @@ namespace Pub.EX6.Win.Forms
             }
 
             if (strAssebmlyName == "收藏夹项目") {
-                DataRow drNew = v_菜单行;
-                fn启动收藏夹项目(drNew);
+                fn启动收藏夹项目(v_菜单行);
                 return;
             }
 
@@ -82,20 +81,18 @@ namespace Pub.EX6.Win.Forms
             if (State.p_IsNavigationClient == false && strAssebmlyName == "NAV_CLIENT") {
                 string User = "<NAV_CLIENT_USER>";
                 string Pwd = "<NAV_CLIENT_PASSWORD>";
-                string Param = strProperty;
                 // strProperty must hold exactly three parts separated by "||". The third part goes
                 // after -NAV_CLIENT, and the first two go after the login credentials.
-                string[] Params = Param.Split(new string[] { "||" }, StringSplitOptions.None);
+                string[] Params = strProperty.Split(new string[] { "||" }, StringSplitOptions.None);
                 if (Params.Length != 3) {
                     throw new Exception("NAV_CLIENT启动参数错误！请使用格式：192.168.180.4||示例站点||27155");
                 }
 
-                string stUsr = strFormName;
                 // strFormName may hold "user||password". With a single part, or more than two
                 // parts, the first part is taken as the user and the password is left empty. A
                 // blank value keeps the defaults above.
-                if (stUsr.Trim() != "") {
-                    string[] stUsrs = stUsr.Split(new string[] { "||" }, StringSplitOptions.None);
+                if (strFormName.Trim() != "") {
+                    string[] stUsrs = strFormName.Split(new string[] { "||" }, StringSplitOptions.None);
                     if (stUsrs.Length == 2) {
                         User = stUsrs[0].Trim();
                         Pwd = stUsrs[1].Trim();
@@ -267,20 +264,18 @@ namespace Pub.EX6.Win.Forms
         /// </summary>
         /// <param name="page">页对象</param>
         private void fnClosePage(XtraTabPage page) {
-            XtraTabPage m_Page = page;
-
             // The start page is never closed.
-            if (m_Page.Text == "起始页") {
+            if (page.Text == "起始页") {
                 return;
             }
 
-            Form frm = fn查找容器窗口(m_Page);
+            Form frm = fn查找容器窗口(page);
             if (frm != null) {
                 try {
                     // The FormClosed handler removes the page held in __CurrentClosingTabe, so it
                     // is set before Close and cleared in finally. If Close is cancelled or throws,
                     // a stale page is not left behind for a later close to remove.
-                    __CurrentClosingTabe = m_Page;
+                    __CurrentClosingTabe = page;
                     frm.Close();
                 }
                 finally {

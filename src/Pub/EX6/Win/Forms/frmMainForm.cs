@@ -410,8 +410,7 @@ namespace Pub.EX6.Win.Forms
                             // TopMost and a taskbar button keep the window visible to the outside
                             // caller, whose title is prefixed with the account set name.
                             __CurForm.TopMost = true;
-                            string v_Text = __CurForm.Text;
-                            __CurForm.Text = AppConfig.ConsoleLoginAccountName + " - " + v_Text;
+                            __CurForm.Text = AppConfig.ConsoleLoginAccountName + " - " + __CurForm.Text;
                             // Blocks until the user closes the window. Nested idle passes in the
                             // meantime hit the __IsOPEN branch above.
                             __CurForm.ShowDialog();
