@@ -34,10 +34,10 @@ namespace Pub.EX6.Win.Forms
                 DataRow DR = DRs[i];
                 // Node columns are: 0 for the display name, 1 for the code, 2 for the DataRow
                 // itself. tree收藏夹_Click reads column 2 back as a DataRow.
-                TreeListNode node1 = node.Nodes.Add(new object[] { (DRs[i]["名称"] + ""), DRs[i]["编码"] + "", DRs[i] });
+                TreeListNode v_child节点 = node.Nodes.Add(new object[] { (DRs[i]["名称"] + ""), DRs[i]["编码"] + "", DRs[i] });
                 // This recursion follows 上级 links downward. Each child row becomes the parent
                 // filter for its own level, so the depth of the tree equals the depth of the data.
-                fn刷新收藏夹子菜单项目(node1, __ds收藏夹.User收藏夹, DR);
+                fn刷新收藏夹子菜单项目(v_child节点, __ds收藏夹.User收藏夹, DR);
             }
             // Nodes that have children use image pair 0/2 and leaves use 1/3, so groups and items
             // look different in the tree.
@@ -253,7 +253,7 @@ namespace Pub.EX6.Win.Forms
         private void tab容器_DragOver(object sender, DragEventArgs e)
         {
             DevExpress.XtraTab.ViewInfo.XtraTabHitInfo info = null;
-            XtraTabPage page = null, thsmpage = null, firstpage = null, secondpage = null;
+            XtraTabPage page = null, dragpage = null, firstpage = null, secondpage = null;
             int first = 0, second_index = 0;
 
 
@@ -270,8 +270,8 @@ namespace Pub.EX6.Win.Forms
                 if (e.Data.GetDataPresent(typeof(XtraTabPage)))
                 {
                     e.Effect = DragDropEffects.Move;
-                    thsmpage = (XtraTabPage)e.Data.GetData(typeof(XtraTabPage));
-                    first = FindIndex(thsmpage);
+                    dragpage = (XtraTabPage)e.Data.GetData(typeof(XtraTabPage));
+                    first = FindIndex(dragpage);
                     second_index = FindIndex(page);
                     if (first != second_index)
                     {

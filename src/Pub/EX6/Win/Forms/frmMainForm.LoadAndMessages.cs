@@ -465,23 +465,23 @@ or 图片名称 like '启动图片%'
                     if (dt图片.Rows.Count > 0)
                     {
 
-                        string FileName1 = Application.StartupPath + "\\Logo\\" + dt图片.Rows[0]["MD5"].ToString();
-                        if (FileX.ExistsFile(FileName1) == false)
+                        string FileName = Application.StartupPath + "\\Logo\\" + dt图片.Rows[0]["MD5"].ToString();
+                        if (FileX.ExistsFile(FileName) == false)
                         {
                             byte[] buff = (byte[])dao.DataBase.GetScalarBySql("\r\n     SELECT\r\n      [图片]\r\n     \r\n  FROM dbo.[背景图片]  where ID='" + dt图片.Rows[0]["ID"].ToString().Replace("'", "''") + "'");
-                            FileX.PrepareDirectoryByFilePath(FileName1);
-                            FileX.SaveBuffToFile(buff, FileName1, true);
+                            FileX.PrepareDirectoryByFilePath(FileName);
+                            FileX.SaveBuffToFile(buff, FileName, true);
 
                         }
                         string p_FileFullName = Application.StartupPath + "\\Logo\\" + "Splash";
                         if (FileX.ExistsFile(p_FileFullName) == false)
                         {
                             FileX.PrepareDirectoryByFilePath(p_FileFullName);
-                            FileX.CopyFile(FileName1, p_FileFullName, true);
+                            FileX.CopyFile(FileName, p_FileFullName, true);
                         }
-                        else if (!FileX.CompareFile(p_FileFullName, FileName1))
+                        else if (!FileX.CompareFile(p_FileFullName, FileName))
                         {
-                            FileX.CopyFile(FileName1, p_FileFullName, true);
+                            FileX.CopyFile(FileName, p_FileFullName, true);
                         }
                     }
                     else

@@ -268,9 +268,9 @@ END
                     }
                 }
             }
-            catch (Exception enter_ex)
+            catch (Exception ex)
             {
-                ExceptionPolicy.ShowMessage("自启动", enter_ex);
+                ExceptionPolicy.ShowMessage("自启动", ex);
             }
         }
 
@@ -921,7 +921,7 @@ END
             }
         }
         #endregion
-        #region 子shui
+        #region 子窗口
         void DataForm_Disposed(object sender, EventArgs e)
         {
             // Closing a data form brings the data center back to the front if it is visible.

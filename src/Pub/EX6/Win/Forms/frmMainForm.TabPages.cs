@@ -160,9 +160,9 @@ namespace Pub.EX6.Win.Forms
                         (m_frm as DataForm).p_StartArgs_ModuleID = strModuleID;
                         (m_frm as DataForm).fnSetFlowInvokeStateID(workFlowStateID);
                         if (workFlowStateID != "") {
-                            DataFormStateFlowEventArgs e1 = new DataFormStateFlowEventArgs();
-                            e1.StateID = workFlowStateID;
-                            (m_frm as DataForm).OnStateFlowInvoke(this, e1);
+                            DataFormStateFlowEventArgs v_FlowArgs = new DataFormStateFlowEventArgs();
+                            v_FlowArgs.StateID = workFlowStateID;
+                            (m_frm as DataForm).OnStateFlowInvoke(this, v_FlowArgs);
                             (m_frm as DataForm).Disposed -= new EventHandler(DataForm_Disposed);
                             (m_frm as DataForm).Disposed += new EventHandler(DataForm_Disposed);
                         }
@@ -207,17 +207,17 @@ namespace Pub.EX6.Win.Forms
                 ExceptionPolicy.WriteErrorToLog(lex);
                 // Matching uses the whole message chain, loader exceptions included, so text found
                 // only in an inner exception is still matched.
-                string GetInnerMsg = GetInnerMessage(lex);
-                if (GetInnerMsg.IndexOf("Value does not fall within the expected range") > -1) {
+                string m_InnerMsg = GetInnerMessage(lex);
+                if (m_InnerMsg.IndexOf("Value does not fall within the expected range") > -1) {
                     ExceptionPolicy.WriteErrorToLog(lex, "打开模块");
                     Msg.Warning("此模块正在测试中...尚未发布！");
                 }
-                else if (GetInnerMsg.IndexOf("CrystalDecisions.CrystalReports.Engine") > -1) {
+                else if (m_InnerMsg.IndexOf("CrystalDecisions.CrystalReports.Engine") > -1) {
                     // This runs only when AutoFix is on and the message names the version tested
                     // here. The x64 package is installed only on 64-bit systems, and then the
                     // program restarts through StartUp.exe. Without the x86 package,
                     // UpdateClient.exe is started instead.
-                    if (AutoFix && GetInnerMsg.IndexOf("10.5.3700.0") >= 0) {
+                    if (AutoFix && m_InnerMsg.IndexOf("10.5.3700.0") >= 0) {
                         if (Msg.Question("当前模块使用的组件需要更新，是否立即更新(需要重启程序)？") == DialogResult.Yes) {
                             if (System.IO.File.Exists(Application.StartupPath + @"\CRRedist2008_x86.msi")) {
                                 ProcessX.RunProcess(Application.StartupPath + @"\CRRedist2008_x86.msi", " /quiet ", true);
@@ -238,7 +238,7 @@ namespace Pub.EX6.Win.Forms
                         Msg.Warning("无法检测到水晶报表组件，可能尚未安装或已损坏！请重新安装【.NET运行环境】！");
                     }
                 }
-                else if (GetInnerMsg.IndexOf("Microsoft.ReportViewer") > -1) {
+                else if (m_InnerMsg.IndexOf("Microsoft.ReportViewer") > -1) {
                     Msg.Warning("无法检测到RDLC报表组件，可能尚未安装或已损坏！请重新安装【.NET运行环境】！");
                 }
                 else {
