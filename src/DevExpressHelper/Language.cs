@@ -106,16 +106,10 @@ namespace DevExpressHelper
                 #endregion
 
                 #region 默认字体
-                // s is always empty at this point, so 宋体 at 9 points is always tried first.
-                string s = "";
-                if (s == "")
-                {
-                    s = "宋体";
-                }
                 try
                 {
                     // Sets the DevExpress appearance default font for the whole process.
-                    DevExpress.Utils.AppearanceObject.DefaultFont = new Font(s, 9F);
+                    DevExpress.Utils.AppearanceObject.DefaultFont = new Font("宋体", 9F);
                 }
                 catch
                 {
