@@ -21,10 +21,7 @@ namespace DevExpressHelper.Localizer {
         /// removing one silently reverts that caption to the default.
         /// </summary>
         public override string GetLocalizedString(RichEditExtensionsStringId id) {
-            // The switch reads a local copy of the id, while the fallback below passes the
-            // original id; both hold the same value.
-            RichEditExtensionsStringId stringId = id;
-            switch (stringId) {
+            switch (id) {
                 case RichEditExtensionsStringId.ContextHeaderFooter:
                     return "页眉和页脚";
                 case RichEditExtensionsStringId.ContextTable:
