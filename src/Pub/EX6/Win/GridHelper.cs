@@ -58,8 +58,8 @@ namespace Pub.EX6.Win
             // match leaves the focus unchanged.
             for (int i = 0; i < cView.DataRowCount; i++)
             {
-                object obj1 = cView.GetRow(i);
-                if (obj1 != null && object.ReferenceEquals(obj, obj1))
+                object row = cView.GetRow(i);
+                if (row != null && object.ReferenceEquals(obj, row))
                 {
                     // When the row is already focused, focus is moved off it first, so setting it
                     // again is a real change.
