@@ -41,13 +41,12 @@ namespace Pub.WinForm
             if (this.SizeMode == PictureBoxSizeMode.Zoom && this.Image != null)
             {
                 Image img = this.Image;
-                PictureBox pic = this;
 
                 // Zoom scaling uses the smaller of the two ratios so the whole image fits inside
                 // the control. Example: a 200x100 control and a 100x100 image give ratios 2 and 1,
                 // so scale is 1 and the image is drawn 100x100.
-                float scale = (float)pic.Width / (float)img.Width;
-                float fscale = (float)pic.Height / (float)img.Height;
+                float scale = (float)this.Width / (float)img.Width;
+                float fscale = (float)this.Height / (float)img.Height;
                 scale = Math.Min(scale, fscale);
 
                 // Casting to int truncates, so the drawn size can be up to one pixel smaller than
@@ -68,15 +67,15 @@ namespace Pub.WinForm
                 {
                     // Centre places the image in the middle on both axes. Example: control
                     // 200x100, image drawn 100x100, so x is 50 and y is 0.
-                    x = (pic.Width - width) / 2;
-                    y = (pic.Height - height) / 2;
+                    x = (this.Width - width) / 2;
+                    y = (this.Height - height) / 2;
                 }
                 else if (_ImageZoomAlignment == ContentAlignment.BottomRight || _ImageZoomAlignment == ContentAlignment.MiddleRight || _ImageZoomAlignment == ContentAlignment.TopRight)
                 {
                     // Right pins the image to the bottom-right corner, not just the right edge,
                     // whatever the vertical part of the alignment says.
-                    x = pic.Width - width;
-                    y = pic.Height - height;
+                    x = this.Width - width;
+                    y = this.Height - height;
                 }
 
                 //以矩形框大小显示放大图片
