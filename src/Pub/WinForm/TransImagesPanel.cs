@@ -280,8 +280,8 @@ namespace Pub.WinForm
                                 int r2_width = __bakImage.Width;
                                 int r2_height = __bakImage.Height;
                                 //贴图位置
-                                int r2_left = r1_left + (int)((r1_width - r2_width) / 2);
-                                int r2_top = r1_top + (int)((r1_height - r2_height) / 2);
+                                int r2_left = r1_left + (r1_width - r2_width) / 2;
+                                int r2_top = r1_top + (r1_height - r2_height) / 2;
                                 e.Graphics.DrawImage(__bakImage, 
                                     new Rectangle(r2_left, r2_top, r2_width, r2_height), 
                                     0, 0,
@@ -332,8 +332,8 @@ namespace Pub.WinForm
                                 int r2_height = (int)(__bakImage.Width * lHeightRatio);//保持宽高比
 
                                 //贴图位置
-                                int r2_left = r1_left + (int)((r1_width - r2_height) / 2);
-                                int r2_top = r1_top + (int)((r1_height - r2_width) / 2);
+                                int r2_left = r1_left + (r1_width - r2_height) / 2;
+                                int r2_top = r1_top + (r1_height - r2_width) / 2;
 
                                 //贴图位置
                                 e.Graphics.DrawImage(__bakImage, 
@@ -513,23 +513,23 @@ namespace Pub.WinForm
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleCenter ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomCenter)
                                         {
-                                            r2_left = r1_left + (int)((r1_width - r2_height) / 2);
-                                            r2_top = r1_top + (int)((r1_height - r2_width) / 2);
+                                            r2_left = r1_left + (r1_width - r2_height) / 2;
+                                            r2_top = r1_top + (r1_height - r2_width) / 2;
                                         }
                                         else if (sendButPlus.p_ImageZoomAlignment == ContentAlignment.TopRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomRight)
                                         {
-                                            r2_left = r1_left + (int)((r1_width - r2_height));
-                                            r2_top = r1_top + (int)((r1_height - r2_width));
+                                            r2_left = r1_left + (r1_width - r2_height);
+                                            r2_top = r1_top + (r1_height - r2_width);
                                         }
                                     }
                                     else
                                     {
                                         // Plain picture boxes have no alignment setting and are
                                         // always centered.
-                                        r2_left = r1_left + (int)((r1_width - r2_height) / 2);
-                                        r2_top = r1_top + (int)((r1_height - r2_width) / 2);
+                                        r2_left = r1_left + (r1_width - r2_height) / 2;
+                                        r2_top = r1_top + (r1_height - r2_width) / 2;
                                     }
 
                                     //贴图位置
@@ -566,8 +566,8 @@ namespace Pub.WinForm
                                     int r2_width = _img.Image.Width;
                                     int r2_height = _img.Image.Height;
                                     //贴图位置
-                                    int r2_left = r1_left + (int)((r1_width - r2_width) / 2);
-                                    int r2_top = r1_top + (int)((r1_height - r2_height) / 2);
+                                    int r2_left = r1_left + (r1_width - r2_width) / 2;
+                                    int r2_top = r1_top + (r1_height - r2_height) / 2;
                                     e.Graphics.DrawImage(_img.Image, 
                                         new Rectangle(r2_left, r2_top, r2_width, r2_height), 
                                         0, 0, 
@@ -628,21 +628,21 @@ namespace Pub.WinForm
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleCenter ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomCenter)
                                         {
-                                            r2_left = r1_left + (int)((r1_width - r2_height) / 2);
-                                            r2_top = r1_top + (int)((r1_height - r2_width) / 2);
+                                            r2_left = r1_left + (r1_width - r2_height) / 2;
+                                            r2_top = r1_top + (r1_height - r2_width) / 2;
                                         }
                                         else if (sendButPlus.p_ImageZoomAlignment == ContentAlignment.TopRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomRight)
                                         {
-                                            r2_left = r1_left + (int)((r1_width - r2_height));
-                                            r2_top = r1_top + (int)((r1_height - r2_width));
+                                            r2_left = r1_left + (r1_width - r2_height);
+                                            r2_top = r1_top + (r1_height - r2_width);
                                         }
                                     }
                                     else
                                     {
-                                        r2_left = r1_left + (int)((r1_width - r2_height) / 2);
-                                        r2_top = r1_top + (int)((r1_height - r2_width) / 2);
+                                        r2_left = r1_left + (r1_width - r2_height) / 2;
+                                        r2_top = r1_top + (r1_height - r2_width) / 2;
                                     }
 
                                     //贴图位置
