@@ -321,23 +321,23 @@ namespace Pub.WinForm
                                 int r1_height = ClientRectangle.Height;
 
                                 //图片尺寸与背景图尺寸的比较,伸缩比例
-                                float lHeightRatio = (float)r1_width / (float)__bakImage.Width;
-                                float lWidthRatio = (float)r1_height / (float)__bakImage.Height;
+                                float lWidthRatio = (float)r1_width / (float)__bakImage.Width;
+                                float lHeightRatio = (float)r1_height / (float)__bakImage.Height;
                                 // The smaller ratio wins so the whole image fits inside the client
                                 // area.
-                                lHeightRatio = lHeightRatio < lWidthRatio ? lHeightRatio : lWidthRatio;
+                                lWidthRatio = lWidthRatio < lHeightRatio ? lWidthRatio : lHeightRatio;
 
                                 //图像大小
-                                int r2_width = (int)(__bakImage.Height * lHeightRatio);
-                                int r2_height = (int)(__bakImage.Width * lHeightRatio);//保持宽高比
+                                int r2_height = (int)(__bakImage.Height * lWidthRatio);
+                                int r2_width = (int)(__bakImage.Width * lWidthRatio);//保持宽高比
 
                                 //贴图位置
-                                int r2_left = r1_left + (r1_width - r2_height) / 2;
-                                int r2_top = r1_top + (r1_height - r2_width) / 2;
+                                int r2_left = r1_left + (r1_width - r2_width) / 2;
+                                int r2_top = r1_top + (r1_height - r2_height) / 2;
 
                                 //贴图位置
                                 e.Graphics.DrawImage(__bakImage, 
-                                    new Rectangle(r2_left, r2_top, r2_height, r2_width), 
+                                    new Rectangle(r2_left, r2_top, r2_width, r2_height), 
                                     0, 0, 
                                     __bakImage.Width, __bakImage.Height, 
                                     GraphicsUnit.Pixel, 
@@ -484,13 +484,13 @@ namespace Pub.WinForm
                                     int r1_height = _img.Height;
 
                                     //图片尺寸与控件尺寸的比较,伸缩比例
-                                    float lHeightRatio = (float)r1_width / (float)lowOldImg.Width;
-                                    float lWidthRatio = (float)r1_height / (float)lowOldImg.Height;
-                                    lHeightRatio = lHeightRatio < lWidthRatio ? lHeightRatio : lWidthRatio;
+                                    float lWidthRatio = (float)r1_width / (float)lowOldImg.Width;
+                                    float lHeightRatio = (float)r1_height / (float)lowOldImg.Height;
+                                    lWidthRatio = lWidthRatio < lHeightRatio ? lWidthRatio : lHeightRatio;
 
                                     //图像大小
-                                    int r2_width = (int)(lowOldImg.Height * lHeightRatio);
-                                    int r2_height = (int)(lowOldImg.Width * lHeightRatio);//保持宽高比
+                                    int r2_height = (int)(lowOldImg.Height * lWidthRatio);
+                                    int r2_width = (int)(lowOldImg.Width * lWidthRatio);//保持宽高比
 
                                     //贴图位置
                                     int r2_left = 0;
@@ -513,27 +513,27 @@ namespace Pub.WinForm
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleCenter ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomCenter)
                                         {
-                                            r2_left = r1_left + (r1_width - r2_height) / 2;
-                                            r2_top = r1_top + (r1_height - r2_width) / 2;
+                                            r2_left = r1_left + (r1_width - r2_width) / 2;
+                                            r2_top = r1_top + (r1_height - r2_height) / 2;
                                         }
                                         else if (sendButPlus.p_ImageZoomAlignment == ContentAlignment.TopRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomRight)
                                         {
-                                            r2_left = r1_left + (r1_width - r2_height);
-                                            r2_top = r1_top + (r1_height - r2_width);
+                                            r2_left = r1_left + (r1_width - r2_width);
+                                            r2_top = r1_top + (r1_height - r2_height);
                                         }
                                     }
                                     else
                                     {
                                         // Plain picture boxes have no alignment setting and are
                                         // always centered.
-                                        r2_left = r1_left + (r1_width - r2_height) / 2;
-                                        r2_top = r1_top + (r1_height - r2_width) / 2;
+                                        r2_left = r1_left + (r1_width - r2_width) / 2;
+                                        r2_top = r1_top + (r1_height - r2_height) / 2;
                                     }
 
                                     //贴图位置
-                                    e.Graphics.DrawImage(lowOldImg, new Rectangle(r2_left, r2_top, r2_height, r2_width), 0, 0, lowOldImg.Width, lowOldImg.Height, GraphicsUnit.Pixel, _imageAttributes);
+                                    e.Graphics.DrawImage(lowOldImg, new Rectangle(r2_left, r2_top, r2_width, r2_height), 0, 0, lowOldImg.Width, lowOldImg.Height, GraphicsUnit.Pixel, _imageAttributes);
                                 }
                                 break;
                         }
@@ -604,13 +604,13 @@ namespace Pub.WinForm
                                     int r1_height = _img.Height;
 
                                     //图片尺寸与控件尺寸的比较,伸缩比例
-                                    float lHeightRatio = (float)r1_width / (float)_img.Image.Width;
-                                    float lWidthRatio = (float)r1_height / (float)_img.Image.Height;
-                                    lHeightRatio = lHeightRatio < lWidthRatio ? lHeightRatio : lWidthRatio;
+                                    float lWidthRatio = (float)r1_width / (float)_img.Image.Width;
+                                    float lHeightRatio = (float)r1_height / (float)_img.Image.Height;
+                                    lWidthRatio = lWidthRatio < lHeightRatio ? lWidthRatio : lHeightRatio;
 
                                     //图像大小
-                                    int r2_width = (int)(_img.Image.Height * lHeightRatio);
-                                    int r2_height = (int)(_img.Image.Width * lHeightRatio);//保持宽高比
+                                    int r2_height = (int)(_img.Image.Height * lWidthRatio);
+                                    int r2_width = (int)(_img.Image.Width * lWidthRatio);//保持宽高比
 
                                     //贴图位置
                                     int r2_left = 0;
@@ -628,26 +628,26 @@ namespace Pub.WinForm
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleCenter ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomCenter)
                                         {
-                                            r2_left = r1_left + (r1_width - r2_height) / 2;
-                                            r2_top = r1_top + (r1_height - r2_width) / 2;
+                                            r2_left = r1_left + (r1_width - r2_width) / 2;
+                                            r2_top = r1_top + (r1_height - r2_height) / 2;
                                         }
                                         else if (sendButPlus.p_ImageZoomAlignment == ContentAlignment.TopRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.MiddleRight ||
                                             sendButPlus.p_ImageZoomAlignment == ContentAlignment.BottomRight)
                                         {
-                                            r2_left = r1_left + (r1_width - r2_height);
-                                            r2_top = r1_top + (r1_height - r2_width);
+                                            r2_left = r1_left + (r1_width - r2_width);
+                                            r2_top = r1_top + (r1_height - r2_height);
                                         }
                                     }
                                     else
                                     {
-                                        r2_left = r1_left + (r1_width - r2_height) / 2;
-                                        r2_top = r1_top + (r1_height - r2_width) / 2;
+                                        r2_left = r1_left + (r1_width - r2_width) / 2;
+                                        r2_top = r1_top + (r1_height - r2_height) / 2;
                                     }
 
                                     //贴图位置
                                     e.Graphics.DrawImage(_img.Image, 
-                                        new Rectangle(r2_left, r2_top, r2_height, r2_width), 
+                                        new Rectangle(r2_left, r2_top, r2_width, r2_height), 
                                         0, 0,
                                         _img.Image.Width, _img.Image.Height,
                                         GraphicsUnit.Pixel, 
