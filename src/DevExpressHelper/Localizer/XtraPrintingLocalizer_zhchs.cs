@@ -17,11 +17,7 @@ namespace DevExpressHelper.Localizer
         /// </summary>
         public override string GetLocalizedString(PreviewStringId id)
         {
-            // The id is copied into a local and compared against both the switch cases and the
-            // if-chain below. The original argument is passed on unchanged to the base call at the
-            // end.
-            PreviewStringId id2 = id;
-            switch (id2)
+            switch (id)
             {
                 case PreviewStringId.MsgCancel:
                     return "取消";
@@ -439,1481 +435,1481 @@ namespace DevExpressHelper.Localizer
                 // the case would win and the chain entry would never be reached. If an id appeared
                 // twice in this chain, only the earlier entry would ever return.
                 default:
-                    if (id2 == PreviewStringId.SSClip_Stretch)
+                    if (id == PreviewStringId.SSClip_Stretch)
                     {
                         return "拉伸";
                     }
-                    if (id2 == PreviewStringId.SSClip_Clip)
+                    if (id == PreviewStringId.SSClip_Clip)
                     {
                         return "裁剪";
                     }
-                    if (id2 == PreviewStringId.SSClip_Zoom)
+                    if (id == PreviewStringId.SSClip_Zoom)
                     {
                         return "缩放";
                     }
-                    if (id2 == PreviewStringId.SS_AsSoonAsPossible)
+                    if (id == PreviewStringId.SS_AsSoonAsPossible)
                     {
                         return "尽快";
                     }
-                    if (id2 == PreviewStringId.SS_Confidential)
+                    if (id == PreviewStringId.SS_Confidential)
                     {
                         return "机密";
                     }
-                    if (id2 == PreviewStringId.SS_Copy)
+                    if (id == PreviewStringId.SS_Copy)
                     {
                         return "复制";
                     }
-                    if (id2 == PreviewStringId.SS_DoNotCopy)
+                    if (id == PreviewStringId.SS_DoNotCopy)
                     {
                         return "不复制";
                     }
-                    if (id2 == PreviewStringId.SS_Draft)
+                    if (id == PreviewStringId.SS_Draft)
                     {
                         return "草图";
                     }
-                    if (id2 == PreviewStringId.SS_Evaluation)
+                    if (id == PreviewStringId.SS_Evaluation)
                     {
                         return "评价";
                     }
-                    if (id2 == PreviewStringId.SS_Expired)
+                    if (id == PreviewStringId.SS_Expired)
                     {
                         return "过期";
                     }
-                    if (id2 == PreviewStringId.SS_Personal)
+                    if (id == PreviewStringId.SS_Personal)
                     {
                         return "个人";
                     }
-                    if (id2 == PreviewStringId.SS_Sample)
+                    if (id == PreviewStringId.SS_Sample)
                     {
                         return "示例";
                     }
-                    if (id2 == PreviewStringId.SS_TopSecret)
+                    if (id == PreviewStringId.SS_TopSecret)
                     {
                         return "最高机密";
                     }
-                    if (id2 == PreviewStringId.SS_Urgent)
+                    if (id == PreviewStringId.SS_Urgent)
                     {
                         return "紧迫";
                     }
-                    if (id2 == PreviewStringId.SSRotate_NoRotate)
+                    if (id == PreviewStringId.SSRotate_NoRotate)
                     {
                         return "水平的";
                     }
-                    if (id2 == PreviewStringId.SSRotate_VertLeft)
+                    if (id == PreviewStringId.SSRotate_VertLeft)
                     {
                         return "垂直的";
                     }
-                    if (id2 == PreviewStringId.SSRotate_Down)
+                    if (id == PreviewStringId.SSRotate_Down)
                     {
                         return "后向倾斜";
                     }
-                    if (id2 == PreviewStringId.SSRotate_Up)
+                    if (id == PreviewStringId.SSRotate_Up)
                     {
                         return "前向倾斜";
                     }
-                    if (id2 == PreviewStringId.SSVertAlign_Bottom)
+                    if (id == PreviewStringId.SSVertAlign_Bottom)
                     {
                         return "底部";
                     }
-                    if (id2 == PreviewStringId.SSVertAlign_Middle)
+                    if (id == PreviewStringId.SSVertAlign_Middle)
                     {
                         return "中间";
                     }
-                    if (id2 == PreviewStringId.SSVertAlign_Top)
+                    if (id == PreviewStringId.SSVertAlign_Top)
                     {
                         return "上部";
                     }
-                    if (id2 == PreviewStringId.SSHrzAlign_Left)
+                    if (id == PreviewStringId.SSHrzAlign_Left)
                     {
                         return "左";
                     }
-                    if (id2 == PreviewStringId.SSHrzAlign_Center)
+                    if (id == PreviewStringId.SSHrzAlign_Center)
                     {
                         return "居中";
                     }
-                    if (id2 == PreviewStringId.SSHrzAlign_Right)
+                    if (id == PreviewStringId.SSHrzAlign_Right)
                     {
                         return "右";
                     }
-                    if (id2 == PreviewStringId.SS_Front)
+                    if (id == PreviewStringId.SS_Front)
                     {
                         return "前方";
                     }
-                    if (id2 == PreviewStringId.SS_Back)
+                    if (id == PreviewStringId.SS_Back)
                     {
                         return "后方";
                     }
-                    if (id2 == PreviewStringId.WaterPageStr_AllPages)
+                    if (id == PreviewStringId.WaterPageStr_AllPages)
                     {
                         return "全部";
                     }
-                    if (id2 == PreviewStringId.WaterPageStr_CurrentPage)
+                    if (id == PreviewStringId.WaterPageStr_CurrentPage)
                     {
                         return "页面";
                     }
-                    if (id2 == PreviewStringId.DST_Caption)
+                    if (id == PreviewStringId.DST_Caption)
                     {
                         return "存储为";
                     }
-                    if (id2 == PreviewStringId.DST_PDFDocument)
+                    if (id == PreviewStringId.DST_PDFDocument)
                     {
                         return "PDF文档";
                     }
-                    if (id2 == PreviewStringId.DST_HtmlDocument)
+                    if (id == PreviewStringId.DST_HtmlDocument)
                     {
                         return "HTML文档";
                     }
-                    if (id2 == PreviewStringId.DST_MhtDocument)
+                    if (id == PreviewStringId.DST_MhtDocument)
                     {
                         return "MHT文档";
                     }
-                    if (id2 == PreviewStringId.DST_RtfDocument)
+                    if (id == PreviewStringId.DST_RtfDocument)
                     {
                         return "多文本文档";
                     }
-                    if (id2 == PreviewStringId.DST_XlsDocument)
+                    if (id == PreviewStringId.DST_XlsDocument)
                     {
                         return "Excel文档";
                     }
-                    if (id2 == PreviewStringId.DST_XlsxDocument)
+                    if (id == PreviewStringId.DST_XlsxDocument)
                     {
                         return "XLSX文件";
                     }
-                    if (id2 == PreviewStringId.DST_CsvDocument)
+                    if (id == PreviewStringId.DST_CsvDocument)
                     {
                         return "CSV文档";
                     }
-                    if (id2 == PreviewStringId.DST_TextDocument)
+                    if (id == PreviewStringId.DST_TextDocument)
                     {
                         return "文本文档";
                     }
-                    if (id2 == PreviewStringId.DST_PagedImageDocument)
+                    if (id == PreviewStringId.DST_PagedImageDocument)
                     {
                         return "本地格式";
                     }
-                    if (id2 == PreviewStringId.DST_XpsDocument)
+                    if (id == PreviewStringId.DST_XpsDocument)
                     {
                         return "XPS文件";
                     }
-                    if (id2 == PreviewStringId.Menu_File)
+                    if (id == PreviewStringId.Menu_File)
                     {
                         return "文件";
                     }
-                    if (id2 == PreviewStringId.Menu_View)
+                    if (id == PreviewStringId.Menu_View)
                     {
                         return "视图";
                     }
-                    if (id2 == PreviewStringId.Menu_View_Background)
+                    if (id == PreviewStringId.Menu_View_Background)
                     {
                         // The ellipsis indicates that the menu item opens a dialog.
                         return "背景...";
                     }
-                    if (id2 == PreviewStringId.Menu_View_PageLayout)
+                    if (id == PreviewStringId.Menu_View_PageLayout)
                     {
                         return "页面调整";
                     }
-                    if (id2 == PreviewStringId.Menu_File_Print)
+                    if (id == PreviewStringId.Menu_File_Print)
                     {
                         // The ellipsis marks the dialog version of Print. The item without an
                         // ellipsis further down is the direct print.
                         return "打印...";
                     }
-                    if (id2 == PreviewStringId.Menu_File_QuickPrint)
+                    if (id == PreviewStringId.Menu_File_QuickPrint)
                     {
                         return "打印";
                     }
-                    if (id2 == PreviewStringId.Menu_File_ExportTo)
+                    if (id == PreviewStringId.Menu_File_ExportTo)
                     {
                         return "输出到";
                     }
-                    if (id2 == PreviewStringId.Menu_File_SendViaEmail)
+                    if (id == PreviewStringId.Menu_File_SendViaEmail)
                     {
                         return "以...格式发送";
                     }
-                    if (id2 == PreviewStringId.Menu_File_Exit)
+                    if (id == PreviewStringId.Menu_File_Exit)
                     {
                         return "退出";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ToolBar)
+                    if (id == PreviewStringId.Menu_View_ToolBar)
                     {
                         return "工具条";
                     }
-                    if (id2 == PreviewStringId.Menu_View_StatusBar)
+                    if (id == PreviewStringId.Menu_View_StatusBar)
                     {
                         return "状态条";
                     }
-                    if (id2 == PreviewStringId.Menu_View_PageColor)
+                    if (id == PreviewStringId.Menu_View_PageColor)
                     {
                         return "页面颜色";
                     }
-                    if (id2 == PreviewStringId.Menu_View_Watermark)
+                    if (id == PreviewStringId.Menu_View_Watermark)
                     {
                         return "水印...";
                     }
-                    if (id2 == PreviewStringId.Menu_View_Zoom)
+                    if (id == PreviewStringId.Menu_View_Zoom)
                     {
                         return "缩放";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomOut)
+                    if (id == PreviewStringId.Menu_View_ZoomOut)
                     {
                         return "缩小";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomIn)
+                    if (id == PreviewStringId.Menu_View_ZoomIn)
                     {
                         return "放大";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomMode)
+                    if (id == PreviewStringId.Menu_View_ZoomMode)
                     {
                         return "缩放模式";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomMode_WholePage)
+                    if (id == PreviewStringId.Menu_View_ZoomMode_WholePage)
                     {
                         return "整个页面";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomMode_PageWidth)
+                    if (id == PreviewStringId.Menu_View_ZoomMode_PageWidth)
                     {
                         return "页面宽度";
                     }
-                    if (id2 == PreviewStringId.Menu_View_ZoomMode_TextWidth)
+                    if (id == PreviewStringId.Menu_View_ZoomMode_TextWidth)
                     {
                         return "文本宽度";
                     }
-                    if (id2 == PreviewStringId.Menu_View_DocumentMap)
+                    if (id == PreviewStringId.Menu_View_DocumentMap)
                     {
                         return "文档结构图";
                     }
-                    if (id2 == PreviewStringId.Menu_View_Parameters)
+                    if (id == PreviewStringId.Menu_View_Parameters)
                     {
                         return "参数";
                     }
-                    if (id2 == PreviewStringId.Param_PrintingTime)
+                    if (id == PreviewStringId.Param_PrintingTime)
                     {
                         // The square brackets are part of the text inserted into headers and
                         // footers.
                         return "[打印耗时]";
                     }
-                    if (id2 == PreviewStringId.Param_UserName)
+                    if (id == PreviewStringId.Param_UserName)
                     {
                         return "[用户名]";
                     }
-                    if (id2 == PreviewStringId.Chb_OriginalFormat)
+                    if (id == PreviewStringId.Chb_OriginalFormat)
                     {
                         return "来自";
                     }
-                    if (id2 == PreviewStringId.Bar_ToolBar)
+                    if (id == PreviewStringId.Bar_ToolBar)
                     {
                         return "工具条";
                     }
-                    if (id2 == PreviewStringId.Menu_View_Menu)
+                    if (id == PreviewStringId.Menu_View_Menu)
                     {
                         return "主菜单";
                     }
-                    if (id2 == PreviewStringId.Bar_StatusBar)
+                    if (id == PreviewStringId.Bar_StatusBar)
                     {
                         return "状态条";
                     }
-                    if (id2 == PreviewStringId.Rbt_AdjustTo)
+                    if (id == PreviewStringId.Rbt_AdjustTo)
                     {
                         return "缩放比例";
                     }
-                    if (id2 == PreviewStringId.Rbt_AdjustTo2)
+                    if (id == PreviewStringId.Rbt_AdjustTo2)
                     {
                         return "调整至：";
                     }
-                    if (id2 == PreviewStringId.Rbt_AdjustTo3)
+                    if (id == PreviewStringId.Rbt_AdjustTo3)
                     {
                         return "%正常大小";
                     }
-                    if (id2 == PreviewStringId.Rbt_FitTo)
+                    if (id == PreviewStringId.Rbt_FitTo)
                     {
                         return "调整到";
                     }
-                    if (id2 == PreviewStringId.Rbn_PageRange)
+                    if (id == PreviewStringId.Rbn_PageRange)
                     {
                         return "页面范围";
                     }
-                    if (id2 == PreviewStringId.Lbl_PageRange)
+                    if (id == PreviewStringId.Lbl_PageRange)
                     {
                         return "页面范围：";
                     }
-                    if (id2 == PreviewStringId.Chb_MergeCells)
+                    if (id == PreviewStringId.Chb_MergeCells)
                     {
                         return "合并单元格";
                     }
-                    if (id2 == PreviewStringId.Lbl_Compression)
+                    if (id == PreviewStringId.Lbl_Compression)
                     {
                         return "压缩";
                     }
-                    if (id2 == PreviewStringId.Chb_ShowPrintDialog)
+                    if (id == PreviewStringId.Chb_ShowPrintDialog)
                     {
                         return "显示打印对话框";
                     }
-                    if (id2 == PreviewStringId.Lbl_NoEmbed)
+                    if (id == PreviewStringId.Lbl_NoEmbed)
                     {
                         return "不插入这些字体：";
                     }
-                    if (id2 == PreviewStringId.Lbl_PasswordSecurity)
+                    if (id == PreviewStringId.Lbl_PasswordSecurity)
                     {
                         return "密码安全:";
                     }
-                    if (id2 == PreviewStringId.Lbl_ImageQuality)
+                    if (id == PreviewStringId.Lbl_ImageQuality)
                     {
                         return "图象质量：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Minimal)
+                    if (id == PreviewStringId.Lbl_Minimal)
                     {
                         return "最低";
                     }
-                    if (id2 == PreviewStringId.Lbl_Low)
+                    if (id == PreviewStringId.Lbl_Low)
                     {
                         return "低";
                     }
-                    if (id2 == PreviewStringId.Lbl_Medium)
+                    if (id == PreviewStringId.Lbl_Medium)
                     {
                         return "中等";
                     }
-                    if (id2 == PreviewStringId.Lbl_High)
+                    if (id == PreviewStringId.Lbl_High)
                     {
                         return "高";
                     }
-                    if (id2 == PreviewStringId.Lbl_Maximum)
+                    if (id == PreviewStringId.Lbl_Maximum)
                     {
                         return "最高";
                     }
-                    if (id2 == PreviewStringId.Lbl_Author)
+                    if (id == PreviewStringId.Lbl_Author)
                     {
                         return "作者：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Application)
+                    if (id == PreviewStringId.Lbl_Application)
                     {
                         return "应用：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Title)
+                    if (id == PreviewStringId.Lbl_Title)
                     {
                         return "标题：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Subject)
+                    if (id == PreviewStringId.Lbl_Subject)
                     {
                         return "主题：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Keywords)
+                    if (id == PreviewStringId.Lbl_Keywords)
                     {
                         return "关键字：";
                     }
-                    if (id2 == PreviewStringId.Cmb_none)
+                    if (id == PreviewStringId.Cmb_none)
                     {
                         return "无";
                     }
-                    if (id2 == PreviewStringId.Cmb_LowRes)
+                    if (id == PreviewStringId.Cmb_LowRes)
                     {
                         // The resolution in brackets is display text only and does not set the
                         // export resolution.
                         return "低分辨率(150dpi)";
                     }
-                    if (id2 == PreviewStringId.Cmb_HighRes)
+                    if (id == PreviewStringId.Cmb_HighRes)
                     {
                         return "高分辨率";
                     }
-                    if (id2 == PreviewStringId.Cmb_PermissionsNone)
+                    if (id == PreviewStringId.Cmb_PermissionsNone)
                     {
                         return "无";
                     }
-                    if (id2 == PreviewStringId.Chb_AssembleDocument)
+                    if (id == PreviewStringId.Chb_AssembleDocument)
                     {
                         return "插入、删除和旋转页";
                     }
-                    if (id2 == PreviewStringId.Chb_FillIn)
+                    if (id == PreviewStringId.Chb_FillIn)
                     {
                         return "从字段和签署现有的签名字段填充";
                     }
-                    if (id2 == PreviewStringId.Chb_ModifyAnnotations)
+                    if (id == PreviewStringId.Chb_ModifyAnnotations)
                     {
                         return "从字段和签署现有的签名字段填充，批注。";
                     }
-                    if (id2 == PreviewStringId.Chb_ExtractText)
+                    if (id == PreviewStringId.Chb_ExtractText)
                     {
                         return "除正在提取页外";
                     }
-                    if (id2 == PreviewStringId.Lbl_ConfirmOpenPswd)
+                    if (id == PreviewStringId.Lbl_ConfirmOpenPswd)
                     {
                         return "确认密码";
                     }
-                    if (id2 == PreviewStringId.Lbl_ConfirmOpenPswdText)
+                    if (id == PreviewStringId.Lbl_ConfirmOpenPswdText)
                     {
                         return "请确认文件开启密码。一定要记下密码。这将需要打开该文档。";
                     }
-                    if (id2 == PreviewStringId.Lbl_PswdOpen)
+                    if (id == PreviewStringId.Lbl_PswdOpen)
                     {
                         // "&A" marks A as the access key of this label, and the ampersand is not
                         // displayed. Use "&&" if a literal ampersand is needed.
                         return "打开文件的密码(&A):";
                     }
-                    if (id2 == PreviewStringId.Lbl_ConfirmPermissionPswd)
+                    if (id == PreviewStringId.Lbl_ConfirmPermissionPswd)
                     {
                         return "确认密码";
                     }
-                    if (id2 == PreviewStringId.Lbl_ConfirmPermissionPswdText)
+                    if (id == PreviewStringId.Lbl_ConfirmPermissionPswdText)
                     {
                         return "请确认权限密码。一定要记下密码。你将需要它在未来改变这些设置。";
                     }
-                    if (id2 == PreviewStringId.Lbl_PswdPermissions)
+                    if (id == PreviewStringId.Lbl_PswdPermissions)
                     {
                         // "&P" makes P the access key. The ampersand itself is not displayed.
                         return "密码(&P)";
                     }
-                    if (id2 == PreviewStringId.Lbl_ConfirmationFail)
+                    if (id == PreviewStringId.Lbl_ConfirmationFail)
                     {
                         return "确认密码不匹配。请重新开始，并再次输入密码。";
                     }
-                    if (id2 == PreviewStringId.Lbl_OutputMode)
+                    if (id == PreviewStringId.Lbl_OutputMode)
                     {
                         return "输出模式：";
                     }
-                    if (id2 == PreviewStringId.Lbl_SingleFilePageMode)
+                    if (id == PreviewStringId.Lbl_SingleFilePageMode)
                     {
                         return "逐页排成一列";
                     }
-                    if (id2 == PreviewStringId.Lbl_SingleFileMode)
+                    if (id == PreviewStringId.Lbl_SingleFileMode)
                     {
                         return "排成一列";
                     }
-                    if (id2 == PreviewStringId.Lbl_DifferentFilesMode)
+                    if (id == PreviewStringId.Lbl_DifferentFilesMode)
                     {
                         return "不同的文件";
                     }
-                    if (id2 == PreviewStringId.Lbl_Options)
+                    if (id == PreviewStringId.Lbl_Options)
                     {
                         return "个性化设置：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Forms_DocumentTitle)
+                    if (id == PreviewStringId.Lbl_Forms_DocumentTitle)
                     {
                         return "标题：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Forms_DeleteCarriageReturn)
+                    if (id == PreviewStringId.Lbl_Forms_DeleteCarriageReturn)
                     {
                         return "删除回车";
                     }
-                    if (id2 == PreviewStringId.Lbl_Forms_EmbedImages)
+                    if (id == PreviewStringId.Lbl_Forms_EmbedImages)
                     {
                         return "在HTML嵌入图像";
                     }
-                    if (id2 == PreviewStringId.GPL_PageRange)
+                    if (id == PreviewStringId.GPL_PageRange)
                     {
                         return "页面范围：";
                     }
-                    if (id2 == PreviewStringId.Lbl_PageBorderWidth)
+                    if (id == PreviewStringId.Lbl_PageBorderWidth)
                     {
                         return "页面边界宽度：";
                     }
-                    if (id2 == PreviewStringId.Lbl_PageBorderColor)
+                    if (id == PreviewStringId.Lbl_PageBorderColor)
                     {
                         return "页面边界颜色：";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptExportMode)
+                    if (id == PreviewStringId.Lbl_OptExportMode)
                     {
                         return "导出方式:";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptSingleFileMode)
+                    if (id == PreviewStringId.Rbt_OptSingleFileMode)
                     {
                         return "单文件";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptSingleFilePageMode)
+                    if (id == PreviewStringId.Rbt_OptSingleFilePageMode)
                     {
                         return "单文件页";
                     }
-                    if (id2 == PreviewStringId.HOPC_PageRange)
+                    if (id == PreviewStringId.HOPC_PageRange)
                     {
                         return "页面范围:";
                     }
-                    if (id2 == PreviewStringId.Lbl_BorderWidth)
+                    if (id == PreviewStringId.Lbl_BorderWidth)
                     {
                         return "边框宽度:";
                     }
-                    if (id2 == PreviewStringId.Lbl_ValueSeparator)
+                    if (id == PreviewStringId.Lbl_ValueSeparator)
                     {
                         return "文本分隔器：";
                     }
-                    if (id2 == PreviewStringId.Lbl_SeparatorTab)
+                    if (id == PreviewStringId.Lbl_SeparatorTab)
                     {
                         // The key name is kept in Latin letters because it matches the keyboard
                         // label.
                         return "TAB";
                     }
-                    if (id2 == PreviewStringId.Lbl_ValueEncoding)
+                    if (id == PreviewStringId.Lbl_ValueEncoding)
                     {
                         return "编码：";
                     }
-                    if (id2 == PreviewStringId.Lbl_ValueQuote)
+                    if (id == PreviewStringId.Lbl_ValueQuote)
                     {
                         return "引用分隔符";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptValueExportMode)
+                    if (id == PreviewStringId.Lbl_OptValueExportMode)
                     {
                         return "文本导出模式";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptValues)
+                    if (id == PreviewStringId.Rbt_OptValues)
                     {
                         return "值";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptText)
+                    if (id == PreviewStringId.Rbt_OptText)
                     {
                         return "文本";
                     }
-                    if (id2 == PreviewStringId.Chb_OptGridLines)
+                    if (id == PreviewStringId.Chb_OptGridLines)
                     {
                         return "显示栅格线";
                     }
-                    if (id2 == PreviewStringId.Chb_OptXlsExportTextValuesVariationally)
+                    if (id == PreviewStringId.Chb_OptXlsExportTextValuesVariationally)
                     {
                         return "以相应格式输出值";
                     }
-                    if (id2 == PreviewStringId.Chb_UseHyperlinks)
+                    if (id == PreviewStringId.Chb_UseHyperlinks)
                     {
                         return "导出超链接";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptSheetName)
+                    if (id == PreviewStringId.Lbl_OptSheetName)
                     {
                         return "工作表名：";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptXlsExportMode)
+                    if (id == PreviewStringId.Lbl_OptXlsExportMode)
                     {
                         return "导出方式:";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptXlsSingleFileMode)
+                    if (id == PreviewStringId.Rbt_OptXlsSingleFileMode)
                     {
                         return "单文件";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptXlsSingleFilePageMode)
+                    if (id == PreviewStringId.Rbt_OptXlsSingleFilePageMode)
                     {
                         return "不同的文件";
                     }
-                    if (id2 == PreviewStringId.XPSPC_PageRange)
+                    if (id == PreviewStringId.XPSPC_PageRange)
                     {
                         return "页面范围:";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptXpsExportMode)
+                    if (id == PreviewStringId.Lbl_OptXpsExportMode)
                     {
                         return "导出方式:";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptXpsSingleFileMode)
+                    if (id == PreviewStringId.Rbt_OptXpsSingleFileMode)
                     {
                         return "单文件";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptXpsSingleFilePageMode)
+                    if (id == PreviewStringId.Rbt_OptXpsSingleFilePageMode)
                     {
                         return "单文件页";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptXpsFilePageRows)
+                    if (id == PreviewStringId.Rbt_OptXpsFilePageRows)
                     {
                         return "不同的文件";
                     }
-                    if (id2 == PreviewStringId.XpsPC_GroupPageRange)
+                    if (id == PreviewStringId.XpsPC_GroupPageRange)
                     {
                         return "页面范围:";
                     }
-                    if (id2 == PreviewStringId.Lbl_OptImageExportMode)
+                    if (id == PreviewStringId.Lbl_OptImageExportMode)
                     {
                         return "导出方式:";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptImageSingleFileMode)
+                    if (id == PreviewStringId.Rbt_OptImageSingleFileMode)
                     {
                         return "单文件";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptImageSingleFilePageMode)
+                    if (id == PreviewStringId.Rbt_OptImageSingleFilePageMode)
                     {
                         return "单文件页";
                     }
-                    if (id2 == PreviewStringId.Rbt_OptImageDifferentFilesMode)
+                    if (id == PreviewStringId.Rbt_OptImageDifferentFilesMode)
                     {
                         return "不同的文件";
                     }
-                    if (id2 == PreviewStringId.ImagePC_PageRange)
+                    if (id == PreviewStringId.ImagePC_PageRange)
                     {
                         return "页面范围:";
                     }
-                    if (id2 == PreviewStringId.Lbl_BorderSize)
+                    if (id == PreviewStringId.Lbl_BorderSize)
                     {
                         return "页边框宽度:";
                     }
-                    if (id2 == PreviewStringId.Lbl_BorderColor)
+                    if (id == PreviewStringId.Lbl_BorderColor)
                     {
                         return "页边框颜色:";
                     }
-                    if (id2 == PreviewStringId.Lbl_ImageFormat)
+                    if (id == PreviewStringId.Lbl_ImageFormat)
                     {
                         return "图象格式：";
                     }
-                    if (id2 == PreviewStringId.Lbl_Resolution)
+                    if (id == PreviewStringId.Lbl_Resolution)
                     {
                         return "分辨率:";
                     }
-                    if (id2 == PreviewStringId.Rbt_Compressed)
+                    if (id == PreviewStringId.Rbt_Compressed)
                     {
                         return "压缩的";
                     }
-                    if (id2 == PreviewStringId.Rbt_ImagPageRowsRange)
+                    if (id == PreviewStringId.Rbt_ImagPageRowsRange)
                     {
                         return "页面范围";
                     }
-                    if (id2 == PreviewStringId.Lbl_ImageCompression)
+                    if (id == PreviewStringId.Lbl_ImageCompression)
                     {
                         return "压缩:";
                     }
-                    if (id2 == PreviewStringId.Cmb_NoImageCompression)
+                    if (id == PreviewStringId.Cmb_NoImageCompression)
                     {
                         return "不压缩";
                     }
-                    if (id2 == PreviewStringId.Cmb_ImageGeneralCompression)
+                    if (id == PreviewStringId.Cmb_ImageGeneralCompression)
                     {
                         return "常规";
                     }
-                    if (id2 == PreviewStringId.Cmb_ImageMaxCompression)
+                    if (id == PreviewStringId.Cmb_ImageMaxCompression)
                     {
                         return "最大值";
                     }
-                    if (id2 == PreviewStringId.Cmb_ImageFastCompression)
+                    if (id == PreviewStringId.Cmb_ImageFastCompression)
                     {
                         return "快速";
                     }
-                    if (id2 == PreviewStringId.Cmb_ImageVeryFastCompression)
+                    if (id == PreviewStringId.Cmb_ImageVeryFastCompression)
                     {
                         return "超快速";
                     }
-                    if (id2 == PreviewStringId.Lbl_Creator)
+                    if (id == PreviewStringId.Lbl_Creator)
                     {
                         return "创建者:";
                     }
-                    if (id2 == PreviewStringId.Lbl_Category)
+                    if (id == PreviewStringId.Lbl_Category)
                     {
                         return "类别:";
                     }
-                    if (id2 == PreviewStringId.Lbl_DocTitle)
+                    if (id == PreviewStringId.Lbl_DocTitle)
                     {
                         return "标题:";
                     }
-                    if (id2 == PreviewStringId.Lbl_DocSubject)
+                    if (id == PreviewStringId.Lbl_DocSubject)
                     {
                         return "主题:";
                     }
-                    if (id2 == PreviewStringId.Lbl_DocKeywords)
+                    if (id == PreviewStringId.Lbl_DocKeywords)
                     {
                         return "关键字:";
                     }
-                    if (id2 == PreviewStringId.Lbl_Version)
+                    if (id == PreviewStringId.Lbl_Version)
                     {
                         return "版本:";
                     }
-                    if (id2 == PreviewStringId.Lbl_Description)
+                    if (id == PreviewStringId.Lbl_Description)
                     {
                         return "描述:";
                     }
-                    if (id2 == PreviewStringId.FolderBrowserDescription)
+                    if (id == PreviewStringId.FolderBrowserDescription)
                     {
                         return "选择一个文件夹保存输出文档：";
                     }
-                    if (id2 == PreviewStringId.TabPdf)
+                    if (id == PreviewStringId.TabPdf)
                     {
                         return "Pdf输出选项";
                     }
-                    if (id2 == PreviewStringId.TabXls)
+                    if (id == PreviewStringId.TabXls)
                     {
                         return "Xls输出选项";
                     }
-                    if (id2 == PreviewStringId.TabXlsx)
+                    if (id == PreviewStringId.TabXlsx)
                     {
                         return "导出XLSX选项";
                     }
-                    if (id2 == PreviewStringId.TabText)
+                    if (id == PreviewStringId.TabText)
                     {
                         return "文本输出选项";
                     }
-                    if (id2 == PreviewStringId.TabCsv)
+                    if (id == PreviewStringId.TabCsv)
                     {
                         return "Csv输出选项";
                     }
-                    if (id2 == PreviewStringId.TabImage)
+                    if (id == PreviewStringId.TabImage)
                     {
                         return "图象输出选项";
                     }
-                    if (id2 == PreviewStringId.TabHtml)
+                    if (id == PreviewStringId.TabHtml)
                     {
                         return "Html输出选项";
                     }
-                    if (id2 == PreviewStringId.TabMht)
+                    if (id == PreviewStringId.TabMht)
                     {
                         return "Mht输出选项";
                     }
-                    if (id2 == PreviewStringId.TabRtf)
+                    if (id == PreviewStringId.TabRtf)
                     {
                         return "Rtf输出选项";
                     }
-                    if (id2 == PreviewStringId.TabPaged)
+                    if (id == PreviewStringId.TabPaged)
                     {
                         return "本地格式选项";
                     }
-                    if (id2 == PreviewStringId.TabXps)
+                    if (id == PreviewStringId.TabXps)
                     {
                         return "导出XPS选项";
                     }
-                    if (id2 == PreviewStringId.BH_Caption)
+                    if (id == PreviewStringId.BH_Caption)
                     {
                         return "打印预览";
                     }
-                    if (id2 == PreviewStringId.BH_Print)
+                    if (id == PreviewStringId.BH_Print)
                     {
                         return "打印";
                     }
-                    if (id2 == PreviewStringId.BH_Scale)
+                    if (id == PreviewStringId.BH_Scale)
                     {
                         return "页面调整";
                     }
-                    if (id2 == PreviewStringId.RG_Navigation)
+                    if (id == PreviewStringId.RG_Navigation)
                     {
                         return "导航";
                     }
-                    if (id2 == PreviewStringId.RG_Zoom)
+                    if (id == PreviewStringId.RG_Zoom)
                     {
                         return "缩放";
                     }
-                    if (id2 == PreviewStringId.RG_PageBackground)
+                    if (id == PreviewStringId.RG_PageBackground)
                     {
                         return "页面背景";
                     }
-                    if (id2 == PreviewStringId.RG_Print)
+                    if (id == PreviewStringId.RG_Print)
                     {
                         return "输出";
                     }
-                    if (id2 == PreviewStringId.RG_File)
+                    if (id == PreviewStringId.RG_File)
                     {
                         return "文件";
                     }
-                    if (id2 == PreviewStringId.RG_Tools)
+                    if (id == PreviewStringId.RG_Tools)
                     {
                         return "工具";
                     }
-                    if (id2 == PreviewStringId.RG_Parameters)
+                    if (id == PreviewStringId.RG_Parameters)
                     {
                         return "参数";
                     }
-                    if (id2 == PreviewStringId.RG_Find)
+                    if (id == PreviewStringId.RG_Find)
                     {
                         return "查找";
                     }
-                    if (id2 == PreviewStringId.RG_Pointer)
+                    if (id == PreviewStringId.RG_Pointer)
                     {
                         return "指针";
                     }
-                    if (id2 == PreviewStringId.RG_Hand)
+                    if (id == PreviewStringId.RG_Hand)
                     {
                         return "抓取工具";
                     }
-                    if (id2 == PreviewStringId.RG_Options)
+                    if (id == PreviewStringId.RG_Options)
                     {
                         return "选项";
                     }
-                    if (id2 == PreviewStringId.BI_Print)
+                    if (id == PreviewStringId.BI_Print)
                     {
                         return "打印";
                     }
-                    if (id2 == PreviewStringId.BI_QuickPrint)
+                    if (id == PreviewStringId.BI_QuickPrint)
                     {
                         return "快速打印";
                     }
-                    if (id2 == PreviewStringId.BI_MarginWise)
+                    if (id == PreviewStringId.BI_MarginWise)
                     {
                         return "定制页边距...";
                     }
-                    if (id2 == PreviewStringId.BI_Header_Footer)
+                    if (id == PreviewStringId.BI_Header_Footer)
                     {
                         // This uses a full-width slash, which is a different character from ASCII
                         // "/".
                         return "页眉／页脚";
                     }
-                    if (id2 == PreviewStringId.BI_ZoomOut)
+                    if (id == PreviewStringId.BI_ZoomOut)
                     {
                         return "缩小";
                     }
-                    if (id2 == PreviewStringId.BI_ZoomIn)
+                    if (id == PreviewStringId.BI_ZoomIn)
                     {
                         return "放大";
                     }
-                    if (id2 == PreviewStringId.BI_ZoomFactor_Caption)
+                    if (id == PreviewStringId.BI_ZoomFactor_Caption)
                     {
                         return "精确度：";
                     }
-                    if (id2 == PreviewStringId.BI_ZoomBack)
+                    if (id == PreviewStringId.BI_ZoomBack)
                     {
                         return "放大";
                     }
-                    if (id2 == PreviewStringId.BI_MoveFirst)
+                    if (id == PreviewStringId.BI_MoveFirst)
                     {
                         return "第一页";
                     }
-                    if (id2 == PreviewStringId.BI_MovePrevious)
+                    if (id == PreviewStringId.BI_MovePrevious)
                     {
                         return "上一页";
                     }
-                    if (id2 == PreviewStringId.BI_MoveNext)
+                    if (id == PreviewStringId.BI_MoveNext)
                     {
                         return "下一页";
                     }
-                    if (id2 == PreviewStringId.BI_MoveLast)
+                    if (id == PreviewStringId.BI_MoveLast)
                     {
                         return "最后一页";
                     }
-                    if (id2 == PreviewStringId.BI_MultiplePages)
+                    if (id == PreviewStringId.BI_MultiplePages)
                     {
                         return "多页";
                     }
-                    if (id2 == PreviewStringId.BI_PageColor)
+                    if (id == PreviewStringId.BI_PageColor)
                     {
                         return "页面颜色";
                     }
-                    if (id2 == PreviewStringId.BI_Watermark)
+                    if (id == PreviewStringId.BI_Watermark)
                     {
                         return "水印";
                     }
-                    if (id2 == PreviewStringId.BI_ExportTo)
+                    if (id == PreviewStringId.BI_ExportTo)
                     {
                         return "输出";
                     }
-                    if (id2 == PreviewStringId.BI_EMail)
+                    if (id == PreviewStringId.BI_EMail)
                     {
                         // The ellipsis is part of the caption and follows the common convention
                         // that choosing the item opens a further choice.
                         return "在电子邮件中以...格式发送";
                     }
-                    if (id2 == PreviewStringId.BI_ClosePreview)
+                    if (id == PreviewStringId.BI_ClosePreview)
                     {
                         return "关闭打印预览";
                     }
-                    if (id2 == PreviewStringId.BIC_Caption)
+                    if (id == PreviewStringId.BIC_Caption)
                     {
                         return "比例";
                     }
-                    if (id2 == PreviewStringId.BIC_Landscape)
+                    if (id == PreviewStringId.BIC_Landscape)
                     {
                         return "方位";
                     }
-                    if (id2 == PreviewStringId.BIC_PaperSize)
+                    if (id == PreviewStringId.BIC_PaperSize)
                     {
                         return "大小";
                     }
-                    if (id2 == PreviewStringId.BIC_PageMargins)
+                    if (id == PreviewStringId.BIC_PageMargins)
                     {
                         return "页边距";
                     }
-                    if (id2 == PreviewStringId.BIC_Zoom)
+                    if (id == PreviewStringId.BIC_Zoom)
                     {
                         return "缩放";
                     }
-                    if (id2 == PreviewStringId.BI_Save)
+                    if (id == PreviewStringId.BI_Save)
                     {
                         return "保存";
                     }
-                    if (id2 == PreviewStringId.BI_Open)
+                    if (id == PreviewStringId.BI_Open)
                     {
                         return "打开";
                     }
-                    if (id2 == PreviewStringId.BI_DocumentMap)
+                    if (id == PreviewStringId.BI_DocumentMap)
                     {
                         return "文档结构图";
                     }
-                    if (id2 == PreviewStringId.BI_Parameters)
+                    if (id == PreviewStringId.BI_Parameters)
                     {
                         return "参数";
                     }
-                    if (id2 == PreviewStringId.BI_Find)
+                    if (id == PreviewStringId.BI_Find)
                     {
                         return "查找";
                     }
-                    if (id2 == PreviewStringId.BI_Pointer)
+                    if (id == PreviewStringId.BI_Pointer)
                     {
                         return "鼠标指针";
                     }
-                    if (id2 == PreviewStringId.BI_Hand)
+                    if (id == PreviewStringId.BI_Hand)
                     {
                         return "抓取工具";
                     }
-                    if (id2 == PreviewStringId.BI_Options)
+                    if (id == PreviewStringId.BI_Options)
                     {
                         return "选项";
                     }
-                    if (id2 == PreviewStringId.ST_Print)
+                    if (id == PreviewStringId.ST_Print)
                     {
                         // The shortcut shown in brackets is display text only. Changing it does
                         // not rebind any key.
                         return "打印(Ctrl+P)";
                     }
-                    if (id2 == PreviewStringId.ST_QuickPrint)
+                    if (id == PreviewStringId.ST_QuickPrint)
                     {
                         return "快速打印";
                     }
-                    if (id2 == PreviewStringId.ST_PageSetup)
+                    if (id == PreviewStringId.ST_PageSetup)
                     {
                         return "页面调整";
                     }
-                    if (id2 == PreviewStringId.ST_Header_Footer)
+                    if (id == PreviewStringId.ST_Header_Footer)
                     {
                         return "页眉和页脚";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomMenuItem)
+                    if (id == PreviewStringId.ST_ZoomMenuItem)
                     {
                         return "放大镜";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomOut)
+                    if (id == PreviewStringId.ST_ZoomOut)
                     {
                         return "缩小";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomIn)
+                    if (id == PreviewStringId.ST_ZoomIn)
                     {
                         return "放大";
                     }
-                    if (id2 == PreviewStringId.ST_MoveFirst)
+                    if (id == PreviewStringId.ST_MoveFirst)
                     {
                         // The key name in brackets is display text only. The actual binding is
                         // handled elsewhere.
                         return "第一页(Ctrl+Home)";
                     }
-                    if (id2 == PreviewStringId.ST_MovePrev)
+                    if (id == PreviewStringId.ST_MovePrev)
                     {
                         return "上一页(PageUp)";
                     }
-                    if (id2 == PreviewStringId.ST_MoveNext)
+                    if (id == PreviewStringId.ST_MoveNext)
                     {
                         return "下一页(PageDown)";
                     }
-                    if (id2 == PreviewStringId.ST_MoveLast)
+                    if (id == PreviewStringId.ST_MoveLast)
                     {
                         return "最后一页(Ctrl+End)";
                     }
-                    if (id2 == PreviewStringId.ST_MultiplePages)
+                    if (id == PreviewStringId.ST_MultiplePages)
                     {
                         return "多页查看";
                     }
-                    if (id2 == PreviewStringId.ST_PageColor)
+                    if (id == PreviewStringId.ST_PageColor)
                     {
                         return "背景颜色";
                     }
-                    if (id2 == PreviewStringId.ST_Watermark)
+                    if (id == PreviewStringId.ST_Watermark)
                     {
                         return "水印";
                     }
-                    if (id2 == PreviewStringId.ST_ExportTo)
+                    if (id == PreviewStringId.ST_ExportTo)
                     {
                         return "输出...";
                     }
-                    if (id2 == PreviewStringId.ST_EMail)
+                    if (id == PreviewStringId.ST_EMail)
                     {
                         return "在电子邮件中以...格式发送";
                     }
-                    if (id2 == PreviewStringId.ST_ClosePreview)
+                    if (id == PreviewStringId.ST_ClosePreview)
                     {
                         return "关闭打印预览";
                     }
-                    if (id2 == PreviewStringId.ST_Caption)
+                    if (id == PreviewStringId.ST_Caption)
                     {
                         return "比例";
                     }
-                    if (id2 == PreviewStringId.ST_Layout)
+                    if (id == PreviewStringId.ST_Layout)
                     {
                         return "页面方向";
                     }
-                    if (id2 == PreviewStringId.ST_PS_Paper)
+                    if (id == PreviewStringId.ST_PS_Paper)
                     {
                         return "页面大小";
                     }
-                    if (id2 == PreviewStringId.ST_PS_Margins)
+                    if (id == PreviewStringId.ST_PS_Margins)
                     {
                         return "页边距";
                     }
-                    if (id2 == PreviewStringId.ST_Zoom)
+                    if (id == PreviewStringId.ST_Zoom)
                     {
                         return "缩放";
                     }
-                    if (id2 == PreviewStringId.ST_PageSetupDialog)
+                    if (id == PreviewStringId.ST_PageSetupDialog)
                     {
                         return "页面调整";
                     }
-                    if (id2 == PreviewStringId.ST_Save)
+                    if (id == PreviewStringId.ST_Save)
                     {
                         // The shortcut in brackets is display text only.
                         return "保存(Ctrl + S)";
                     }
-                    if (id2 == PreviewStringId.ST_Open)
+                    if (id == PreviewStringId.ST_Open)
                     {
                         return "打开(Ctrl + O)";
                     }
-                    if (id2 == PreviewStringId.ST_DocumentMap)
+                    if (id == PreviewStringId.ST_DocumentMap)
                     {
                         return "打开文档结构图为你导航文档的结构。";
                     }
-                    if (id2 == PreviewStringId.ST_Parameters)
+                    if (id == PreviewStringId.ST_Parameters)
                     {
                         return "打开参数窗格";
                     }
-                    if (id2 == PreviewStringId.ST_Find)
+                    if (id == PreviewStringId.ST_Find)
                     {
                         return "显示查找对话框，查找文档中的文本。";
                     }
-                    if (id2 == PreviewStringId.ST_Pointer)
+                    if (id == PreviewStringId.ST_Pointer)
                     {
                         return "显示鼠标指针。";
                     }
-                    if (id2 == PreviewStringId.ST_Hand)
+                    if (id == PreviewStringId.ST_Hand)
                     {
                         return "调用抓取工具手动拖拽查看页面。";
                     }
-                    if (id2 == PreviewStringId.ST_Options)
+                    if (id == PreviewStringId.ST_Options)
                     {
                         return "打开可打印的组件编辑器对话框，并可以改变打印选项。";
                     }
-                    if (id2 == PreviewStringId.ST_PrintDescription)
+                    if (id == PreviewStringId.ST_PrintDescription)
                     {
                         return "在打印前选择打印机，打印份数以及其他打印选项。";
                     }
-                    if (id2 == PreviewStringId.ST_QuickPrintDescription)
+                    if (id == PreviewStringId.ST_QuickPrintDescription)
                     {
                         return "将文档不作任何修改直接送往默认打印机。";
                     }
-                    if (id2 == PreviewStringId.ST_PageSetupDescription)
+                    if (id == PreviewStringId.ST_PageSetupDescription)
                     {
                         return "显示页面调整对话框。";
                     }
-                    if (id2 == PreviewStringId.ST_Header_FooterDescription)
+                    if (id == PreviewStringId.ST_Header_FooterDescription)
                     {
                         return "编辑该文档的页眉和页脚";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomMenuItemDescription)
+                    if (id == PreviewStringId.ST_ZoomMenuItemDescription)
                     {
                         return "调用放大镜工具";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomOutDescription)
+                    if (id == PreviewStringId.ST_ZoomOutDescription)
                     {
                         return "缩小以便在一个减小的尺寸上看到页面的更多部分。";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomInDescription)
+                    if (id == PreviewStringId.ST_ZoomInDescription)
                     {
                         return "放大以便得到文档的近视图。";
                     }
-                    if (id2 == PreviewStringId.ST_MoveFirstDescription)
+                    if (id == PreviewStringId.ST_MoveFirstDescription)
                     {
                         return "查看文档第一页。";
                     }
-                    if (id2 == PreviewStringId.ST_MovePrevDescription)
+                    if (id == PreviewStringId.ST_MovePrevDescription)
                     {
                         return "查看文档上一页。";
                     }
-                    if (id2 == PreviewStringId.ST_MoveNextDescription)
+                    if (id == PreviewStringId.ST_MoveNextDescription)
                     {
                         return "查看文档下一页。";
                     }
-                    if (id2 == PreviewStringId.ST_MoveLastDescription)
+                    if (id == PreviewStringId.ST_MoveLastDescription)
                     {
                         return "查看文档最后一页。";
                     }
-                    if (id2 == PreviewStringId.ST_MultiplePagesDescription)
+                    if (id == PreviewStringId.ST_MultiplePagesDescription)
                     {
                         return "选择页面布局以便在预览中排放文档页面。";
                     }
-                    if (id2 == PreviewStringId.ST_PageColorDescription)
+                    if (id == PreviewStringId.ST_PageColorDescription)
                     {
                         return "为文档页面背景选择颜色。";
                     }
-                    if (id2 == PreviewStringId.ST_WatermarkDescription)
+                    if (id == PreviewStringId.ST_WatermarkDescription)
                     {
                         return "在页面的目录后插入文本或者图象的镜象。这通常用于指示一个文档被特殊处理过。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToDescription)
+                    if (id == PreviewStringId.ST_ExportToDescription)
                     {
                         return "将当前文档以一个可用的格式输出，并将其保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_EMailDescription)
+                    if (id == PreviewStringId.ST_EMailDescription)
                     {
                         return "以一种可用格式输出当前文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_ClosePreviewDescription)
+                    if (id == PreviewStringId.ST_ClosePreviewDescription)
                     {
                         return "关闭该文档的打印预览";
                     }
-                    if (id2 == PreviewStringId.ST_CaptionDescription)
+                    if (id == PreviewStringId.ST_CaptionDescription)
                     {
                         return "按实际大小的百分比伸展或收缩打印输出。";
                     }
-                    if (id2 == PreviewStringId.ST_LayoutDescription)
+                    if (id == PreviewStringId.ST_LayoutDescription)
                     {
                         return "在纵向和横向布局之间转换页面。";
                     }
-                    if (id2 == PreviewStringId.ST_PS_PaperDescription)
+                    if (id == PreviewStringId.ST_PS_PaperDescription)
                     {
                         return "选择文档的页面大小。";
                     }
-                    if (id2 == PreviewStringId.ST_PS_MarginsDescription)
+                    if (id == PreviewStringId.ST_PS_MarginsDescription)
                     {
                         return "为整个文档选择页边距大小。点击定制页边距为文档应用指定的页边距大小。";
                     }
-                    if (id2 == PreviewStringId.ST_ZoomDescription)
+                    if (id == PreviewStringId.ST_ZoomDescription)
                     {
                         return "改变文档预览的缩放等级。";
                     }
-                    if (id2 == PreviewStringId.ST_PageSetupDialogDescription)
+                    if (id == PreviewStringId.ST_PageSetupDialogDescription)
                     {
                         return "显示页面调整对话框。";
                     }
-                    if (id2 == PreviewStringId.DST_PdfFile_Title)
+                    if (id == PreviewStringId.DST_PdfFile_Title)
                     {
                         return "保存文件";
                     }
-                    if (id2 == PreviewStringId.PSE_FileName)
+                    if (id == PreviewStringId.PSE_FileName)
                     {
                         return "打开文件";
                     }
-                    if (id2 == PreviewStringId.TT_PDFFile)
+                    if (id == PreviewStringId.TT_PDFFile)
                     {
                         return "PDF文件";
                     }
-                    if (id2 == PreviewStringId.TT_HtmlFile)
+                    if (id == PreviewStringId.TT_HtmlFile)
                     {
                         return "HTML文件";
                     }
-                    if (id2 == PreviewStringId.TT_MHTFile)
+                    if (id == PreviewStringId.TT_MHTFile)
                     {
                         return "MHT文件";
                     }
-                    if (id2 == PreviewStringId.TT_RTFFile)
+                    if (id == PreviewStringId.TT_RTFFile)
                     {
                         return "RTF文件";
                     }
-                    if (id2 == PreviewStringId.TT_XLSFile)
+                    if (id == PreviewStringId.TT_XLSFile)
                     {
                         return "Excel文件";
                     }
-                    if (id2 == PreviewStringId.TT_XLSXFile)
+                    if (id == PreviewStringId.TT_XLSXFile)
                     {
                         return "XLSX文件";
                     }
-                    if (id2 == PreviewStringId.TT_CSVFile)
+                    if (id == PreviewStringId.TT_CSVFile)
                     {
                         return "CSV文件";
                     }
-                    if (id2 == PreviewStringId.TT_TextFile)
+                    if (id == PreviewStringId.TT_TextFile)
                     {
                         return "文本文件";
                     }
-                    if (id2 == PreviewStringId.TT_ImageFile)
+                    if (id == PreviewStringId.TT_ImageFile)
                     {
                         return "图象文件";
                     }
-                    if (id2 == PreviewStringId.TT_XpsFile)
+                    if (id == PreviewStringId.TT_XpsFile)
                     {
                         return "XPS文件";
                     }
-                    if (id2 == PreviewStringId.ST_PDFFile)
+                    if (id == PreviewStringId.ST_PDFFile)
                     {
                         return "PDF文件";
                     }
-                    if (id2 == PreviewStringId.ST_MHTFile)
+                    if (id == PreviewStringId.ST_MHTFile)
                     {
                         return "MHT文件";
                     }
-                    if (id2 == PreviewStringId.ST_RTFFile)
+                    if (id == PreviewStringId.ST_RTFFile)
                     {
                         return "RTF文件";
                     }
-                    if (id2 == PreviewStringId.ST_XLSFile)
+                    if (id == PreviewStringId.ST_XLSFile)
                     {
                         return "Excel文件";
                     }
-                    if (id2 == PreviewStringId.ST_XLSXFile)
+                    if (id == PreviewStringId.ST_XLSXFile)
                     {
                         return "XLSX文件";
                     }
-                    if (id2 == PreviewStringId.ST_CSVFile)
+                    if (id == PreviewStringId.ST_CSVFile)
                     {
                         return "CSV文件";
                     }
-                    if (id2 == PreviewStringId.ST_TextFile)
+                    if (id == PreviewStringId.ST_TextFile)
                     {
                         return "文本文件";
                     }
-                    if (id2 == PreviewStringId.ST_ImageFile)
+                    if (id == PreviewStringId.ST_ImageFile)
                     {
                         return "图象文件";
                     }
-                    if (id2 == PreviewStringId.ST_XpsFile)
+                    if (id == PreviewStringId.ST_XpsFile)
                     {
                         return "XPS文件";
                     }
-                    if (id2 == PreviewStringId.TT_PDF)
+                    if (id == PreviewStringId.TT_PDF)
                     {
                         return "Adobe便携式文档格式";
                     }
-                    if (id2 == PreviewStringId.TT_HTML)
+                    if (id == PreviewStringId.TT_HTML)
                     {
                         return "Web页面";
                     }
-                    if (id2 == PreviewStringId.TT_Text)
+                    if (id == PreviewStringId.TT_Text)
                     {
                         return "纯文本";
                     }
-                    if (id2 == PreviewStringId.TT_CSV)
+                    if (id == PreviewStringId.TT_CSV)
                     {
                         return "逗号分隔值文本";
                     }
-                    if (id2 == PreviewStringId.TT_MHT)
+                    if (id == PreviewStringId.TT_MHT)
                     {
                         return "单一文件的Web页";
                     }
-                    if (id2 == PreviewStringId.TT_XLS)
+                    if (id == PreviewStringId.TT_XLS)
                     {
                         return "Microsoft Excel工作薄";
                     }
-                    if (id2 == PreviewStringId.TT_XLSX)
+                    if (id == PreviewStringId.TT_XLSX)
                     {
                         // This name is deliberately left in English. Keeping the product name
                         // unchanged is valid; it is not a missing translation.
                         return "Microsoft Excel 2007 Workbook";
                     }
-                    if (id2 == PreviewStringId.TT_RTF)
+                    if (id == PreviewStringId.TT_RTF)
                     {
                         return "多本文格式";
                     }
-                    if (id2 == PreviewStringId.TT_Image)
+                    if (id == PreviewStringId.TT_Image)
                     {
                         // This is a list of format names and is not localized.
                         return "BMP, GIF, JPEG, PNG, TIFF, EMF, WMF";
                     }
-                    if (id2 == PreviewStringId.TT_Xps)
+                    if (id == PreviewStringId.TT_Xps)
                     {
                         // The format name is returned as is.
                         return "XPS";
                     }
-                    if (id2 == PreviewStringId.ST_PDF)
+                    if (id == PreviewStringId.ST_PDF)
                     {
                         return "Adobe便携式文档格式";
                     }
-                    if (id2 == PreviewStringId.ST_Text)
+                    if (id == PreviewStringId.ST_Text)
                     {
                         return "纯文本";
                     }
-                    if (id2 == PreviewStringId.ST_CSV)
+                    if (id == PreviewStringId.ST_CSV)
                     {
                         return "逗号分隔值文本";
                     }
-                    if (id2 == PreviewStringId.ST_MHT)
+                    if (id == PreviewStringId.ST_MHT)
                     {
                         return "单一文件网页";
                     }
-                    if (id2 == PreviewStringId.ST_XLS)
+                    if (id == PreviewStringId.ST_XLS)
                     {
                         return "Microsoft Excel工作薄";
                     }
-                    if (id2 == PreviewStringId.ST_XLSX)
+                    if (id == PreviewStringId.ST_XLSX)
                     {
                         return "Microsoft Excel 2007 Workbook";
                     }
-                    if (id2 == PreviewStringId.ST_RTF)
+                    if (id == PreviewStringId.ST_RTF)
                     {
                         return "多文本格式";
                     }
-                    if (id2 == PreviewStringId.ST_Image)
+                    if (id == PreviewStringId.ST_Image)
                     {
                         return "BMP, GIF, JPEG, PNG, TIFF, EMF, WMF";
                     }
-                    if (id2 == PreviewStringId.ST_Xps)
+                    if (id == PreviewStringId.ST_Xps)
                     {
                         // The format name is returned as is.
                         return "XPS";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToPDF)
+                    if (id == PreviewStringId.TT_ExportToPDF)
                     {
                         return "以PDF格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToHTML)
+                    if (id == PreviewStringId.TT_ExportToHTML)
                     {
                         return "以HTML格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToTXT)
+                    if (id == PreviewStringId.TT_ExportToTXT)
                     {
                         return "以文本格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToCSV)
+                    if (id == PreviewStringId.TT_ExportToCSV)
                     {
                         return "以CSV格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToMHT)
+                    if (id == PreviewStringId.TT_ExportToMHT)
                     {
                         return "以MHT格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToXLS)
+                    if (id == PreviewStringId.TT_ExportToXLS)
                     {
                         return "以XLS格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToXLSX)
+                    if (id == PreviewStringId.TT_ExportToXLSX)
                     {
                         return "导出为XLSX";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToRTF)
+                    if (id == PreviewStringId.TT_ExportToRTF)
                     {
                         return "以RTF格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_ExportToIMG)
+                    if (id == PreviewStringId.TT_ExportToIMG)
                     {
                         return "以图象格式输出";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsPDF)
+                    if (id == PreviewStringId.TT_EmailAsPDF)
                     {
                         return "在电子邮件中以PDF格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsTXT)
+                    if (id == PreviewStringId.TT_EmailAsTXT)
                     {
                         return "在电子邮件中以文本格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsCSV)
+                    if (id == PreviewStringId.TT_EmailAsCSV)
                     {
                         return "在电子邮件中以CSV格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsMHT)
+                    if (id == PreviewStringId.TT_EmailAsMHT)
                     {
                         return "在电子邮件中以MHT格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsXLS)
+                    if (id == PreviewStringId.TT_EmailAsXLS)
                     {
                         return "在电子邮件中以XLS格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsXLSX)
+                    if (id == PreviewStringId.TT_EmailAsXLSX)
                     {
                         return "以XLSX发送E-Mail";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsRTF)
+                    if (id == PreviewStringId.TT_EmailAsRTF)
                     {
                         return "在电子邮件中以RTF格式发送";
                     }
-                    if (id2 == PreviewStringId.TT_EmailAsIMG)
+                    if (id == PreviewStringId.TT_EmailAsIMG)
                     {
                         return "在电子邮件中以图象格式发送";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToPDF)
+                    if (id == PreviewStringId.ST_ExportToPDF)
                     {
                         return "将该文档以PDF格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToHTML)
+                    if (id == PreviewStringId.ST_ExportToHTML)
                     {
                         return "将该文档以HTML格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToTXT)
+                    if (id == PreviewStringId.ST_ExportToTXT)
                     {
                         return "将该文档以文本格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToCSV)
+                    if (id == PreviewStringId.ST_ExportToCSV)
                     {
                         return "将该文档以CSV格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToMHT)
+                    if (id == PreviewStringId.ST_ExportToMHT)
                     {
                         return "将该文档以MHT格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToXLS)
+                    if (id == PreviewStringId.ST_ExportToXLS)
                     {
                         return "将该文档以XLS格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToXLSX)
+                    if (id == PreviewStringId.ST_ExportToXLSX)
                     {
                         return "导出XLSX文件并保存";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToRTF)
+                    if (id == PreviewStringId.ST_ExportToRTF)
                     {
                         return "将该文档以RTF格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_ExportToIMG)
+                    if (id == PreviewStringId.ST_ExportToIMG)
                     {
                         return "将该文档以图象格式输出并保存到磁盘文件上。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsPDF)
+                    if (id == PreviewStringId.ST_EmailAsPDF)
                     {
                         return "以PDF格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsTXT)
+                    if (id == PreviewStringId.ST_EmailAsTXT)
                     {
                         return "以文本格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsCSV)
+                    if (id == PreviewStringId.ST_EmailAsCSV)
                     {
                         return "以CSV格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsMHT)
+                    if (id == PreviewStringId.ST_EmailAsMHT)
                     {
                         return "以MHT格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsXLS)
+                    if (id == PreviewStringId.ST_EmailAsXLS)
                     {
                         return "以XLS格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsXLSX)
+                    if (id == PreviewStringId.ST_EmailAsXLSX)
                     {
                         return "导出XLSX文件并发送e-mail";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsRTF)
+                    if (id == PreviewStringId.ST_EmailAsRTF)
                     {
                         return "以RTF格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.ST_EmailAsIMG)
+                    if (id == PreviewStringId.ST_EmailAsIMG)
                     {
                         return "以图象格式输出文档，并且将其附到电子邮件中。";
                     }
-                    if (id2 == PreviewStringId.Menu_Layout_Portrait)
+                    if (id == PreviewStringId.Menu_Layout_Portrait)
                     {
                         return "纵向";
                     }
-                    if (id2 == PreviewStringId.Menu_Layout_Landscape)
+                    if (id == PreviewStringId.Menu_Layout_Landscape)
                     {
                         return "横向";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Normal)
+                    if (id == PreviewStringId.Menu_PS_Margins_Normal)
                     {
                         return "正常";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Narrow)
+                    if (id == PreviewStringId.Menu_PS_Margins_Narrow)
                     {
                         return "窄";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Moderate)
+                    if (id == PreviewStringId.Menu_PS_Margins_Moderate)
                     {
                         return "中等";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Wide)
+                    if (id == PreviewStringId.Menu_PS_Margins_Wide)
                     {
                         return "宽";
                     }
                     // A single space is returned instead of an empty string. The id is still
                     // treated as translated here and never falls back to the base text.
-                    if (id2 == PreviewStringId.Menu_PS_FormatString)
+                    if (id == PreviewStringId.Menu_PS_FormatString)
                     {
                         return " ";
                     }
                     // A single space is returned so the tooltip is effectively blank but still
                     // counts as translated.
-                    if (id2 == PreviewStringId.Menu_PS_Paper_MultiplePaperRowsTooltip)
+                    if (id == PreviewStringId.Menu_PS_Paper_MultiplePaperRowsTooltip)
                     {
                         return " ";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Normal2)
+                    if (id == PreviewStringId.Menu_PS_Margins_Normal2)
                     {
                         return "正常";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Narrow2)
+                    if (id == PreviewStringId.Menu_PS_Margins_Narrow2)
                     {
                         return "窄";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Moderate2)
+                    if (id == PreviewStringId.Menu_PS_Margins_Moderate2)
                     {
                         return "中等";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_Margins_Wide2)
+                    if (id == PreviewStringId.Menu_PS_Margins_Wide2)
                     {
                         return "宽";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_TextMarginsFormatString)
+                    if (id == PreviewStringId.Menu_PS_TextMarginsFormatString)
                     {
                         // {0} through {3} are filled in order with the top, bottom, left and right
                         // margins. The tabs and the \r\n line break lay the four values out as two
@@ -1921,13 +1917,13 @@ namespace DevExpressHelper.Localizer
                         // extra spaces before {2} and {3} only adjust the alignment.
                         return "上:\t\t{0}\t\t下:\t\t{1}\r\n左:\t\t {2}\t\t右:\t\t   {3}";
                     }
-                    if (id2 == PreviewStringId.Menu_PS_TextMarginsFormatStringSimple)
+                    if (id == PreviewStringId.Menu_PS_TextMarginsFormatStringSimple)
                     {
                         // {0} and {1} are the two values joined with " x ", for example "2.54 x
                         // 2.54". The string must keep both placeholders for string.Format to fill.
                         return "{0} x {1}";
                     }
-                    if (id2 == PreviewStringId.FileFilter_PS_FormatString)
+                    if (id == PreviewStringId.FileFilter_PS_FormatString)
                     {
                         // This is a file-dialog filter string: pairs of description and pattern,
                         // separated by '|'. {0} is filled with an extension that includes its
@@ -1936,32 +1932,32 @@ namespace DevExpressHelper.Localizer
                         // parsed.
                         return "预览文件 (*{0})|*{0}|所有文件 (*.*)|*.*";
                     }
-                    if (id2 == PreviewStringId.PSE_Open)
+                    if (id == PreviewStringId.PSE_Open)
                     {
                         return "打开";
                     }
-                    if (id2 == PreviewStringId.PSE_PswdOpen)
+                    if (id == PreviewStringId.PSE_PswdOpen)
                     {
                         return "文件打开密码";
                     }
-                    if (id2 == PreviewStringId.PSE_Permissions)
+                    if (id == PreviewStringId.PSE_Permissions)
                     {
                         return "权限";
                     }
-                    if (id2 == PreviewStringId.PSE_MenuItemNone)
+                    if (id == PreviewStringId.PSE_MenuItemNone)
                     {
                         // The brackets are part of the text and mark the empty choice in the menu.
                         return "(无)";
                     }
-                    if (id2 == PreviewStringId.PSE_Submit)
+                    if (id == PreviewStringId.PSE_Submit)
                     {
                         return "提交";
                     }
-                    if (id2 == PreviewStringId.PSE_Reset)
+                    if (id == PreviewStringId.PSE_Reset)
                     {
                         return "重置";
                     }
-                    if (id2 == PreviewStringId.WEB_Parameters)
+                    if (id == PreviewStringId.WEB_Parameters)
                     {
                         return "参数";
                     }
