@@ -33,7 +33,8 @@ namespace Pub
         /// </summary>
         public static void RunProcess(string file, string arguments, bool wait)
         {
-            if (file.IndexOf("://") < 0)
+            bool v_IsUrl = file.IndexOf("://") >= 0;
+            if (!v_IsUrl)
             {
                 if (!File.Exists(file))
                     return;
@@ -42,7 +43,7 @@ namespace Pub
             }
             ProcessStartInfo psi = new ProcessStartInfo(file, arguments);
             psi.UseShellExecute = true;
-            if (file.IndexOf("://") >= 0 && Environment.OSVersion.Platform == PlatformID.Unix)
+            if (v_IsUrl && Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 // 没有Windows外壳: 网址交给桌面的打开程序
                 psi = new ProcessStartInfo("xdg-open", "\"" + file + "\"");

@@ -8,20 +8,28 @@ namespace Pub.WinForm.DataAccess
         private const string __最新图片条件 = " FROM 背景图片 WHERE 图片名称=@p0 AND 修改时间=(SELECT MAX(修改时间) FROM 背景图片 WHERE 图片名称=@p0)";
 
         /// <summary>
-        /// 该图片名称(空为默认背景, 以它的本机文件名Background.jpg保存)最新一张背景图片的MD5码, 没有时为""
+        /// 该图片名称最新一张背景图片的MD5码, 没有时为""
         /// </summary>
         public string fn查询最新图片MD5码(string imageFileName)
         {
-            object v = DataBase.GetScalarBySql("SELECT MD5" + __最新图片条件, string.IsNullOrEmpty(imageFileName) ? "Background.jpg" : imageFileName);
+            object v = DataBase.GetScalarBySql("SELECT MD5" + __最新图片条件, fn图片名称(imageFileName));
             return v == null ? "" : v.ToString();
         }
 
         /// <summary>
-        /// 该图片名称(空为默认背景, 以它的本机文件名Background.jpg保存)最新一张背景图片的内容, 没有时为null
+        /// 该图片名称最新一张背景图片的内容, 没有时为null
         /// </summary>
         public byte[] fn查询最新图片内容(string imageFileName)
         {
-            return DataBase.GetScalarBySql("SELECT 图片" + __最新图片条件, string.IsNullOrEmpty(imageFileName) ? "Background.jpg" : imageFileName) as byte[];
+            return DataBase.GetScalarBySql("SELECT 图片" + __最新图片条件, fn图片名称(imageFileName)) as byte[];
+        }
+
+        /// <summary>
+        /// 保存时的图片名称: 空为默认背景, 以它的本机文件名Background.jpg保存
+        /// </summary>
+        private static string fn图片名称(string imageFileName)
+        {
+            return string.IsNullOrEmpty(imageFileName) ? "Background.jpg" : imageFileName;
         }
     }
 }
